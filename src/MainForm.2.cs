@@ -7,7 +7,6 @@ using System.Linq;
 using System.Media;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using DalnemexClient;
 using System.IO;
 
 

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using BraneRen.Forms;
 using System.Configuration;
 using NAudio.Wave;
 using BraneRen.IRC_Classes;

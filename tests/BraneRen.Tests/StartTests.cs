@@ -1,0 +1,26 @@
+using System.Configuration;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BraneRen.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainFormOpensWithItsTabsDeviceAndSavedFont()
+        {
+            Ui.Run(ui =>
+            {
+                TabControl tabs = ui.Get<TabControl>("joinChannelBtn4");
+                Assert.Equal(8, tabs.TabPages.Count);
+                Assert.Equal("Private-Chat", tabs.TabPages[7].Text);
+                Assert.Equal("In-Active", tabs.TabPages[0].Text);
+                ComboBox devices = ui.Get<ComboBox>("hardwareDrop");
+                Assert.True(devices.SelectedIndex >= 0);
+                Assert.Equal(10f, ui.Get<RichTextBox>("chatTextArea").Font.Size);
+                System.Console.WriteLine("CONFIG " + System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + " | " + ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath + " | " + Application.StartupPath);
+            });
+        }
+    }
+}
