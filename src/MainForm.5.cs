@@ -38,6 +38,19 @@ namespace BraneRen
         {
             InitializeComponent();
 
+            // Made after the first control, so its events come back on this (the UI) thread.
+            client = new IrcClient();
+            client.OnConnect += client_OnConnect;
+            client.UpdateUsers += client_UpdateUsers;
+            client.UserJoined += client_UserJoined;
+            client.UserLeft += client_UserLeft;
+            client.UserNickChange += client_UserNickChange;
+            client.ChannelMessage += client_ChannelMessage;
+            client.PrivateMessage += client_PrivateMessage;
+            client.NoticeMessage += client_NoticeMessage;
+            client.ServerMessage += client_ServerMessage;
+            client.ExceptionThrown += client_ExceptionThrown;
+
             // tabControl1_DrawItem reads a colour for every page.
             foreach (TabPage page in joinChannelBtn4.TabPages)
             {
@@ -73,20 +86,9 @@ namespace BraneRen
         /// </summary>
         private void DoConnect()
         {
-            client = new IrcClient(serverBox.Text.Trim(), Convert.ToInt32(portBox.Text.Trim()));
             client.Nick = nickBox.Text.Trim();
             client.ServerPass = passBox.Text;
-            client.OnConnect += client_OnConnect;
-            client.UpdateUsers += client_UpdateUsers;
-            client.UserJoined += client_UserJoined;
-            client.UserLeft += client_UserLeft;
-            client.UserNickChange += client_UserNickChange;
-            client.ChannelMessage += client_ChannelMessage;
-            client.PrivateMessage += client_PrivateMessage;
-            client.NoticeMessage += client_NoticeMessage;
-            client.ServerMessage += client_ServerMessage;
-            client.ExceptionThrown += client_ExceptionThrown;
-            client.Connect();
+            client.Connect(serverBox.Text.Trim(), Convert.ToInt32(portBox.Text.Trim()));
 
             settingsMethod.UpdateSetting("PastNickName", nickBox.Text);
             settingsMethod.UpdateSetting("CurrentIRCPort", portBox.Text);

@@ -15,8 +15,8 @@ namespace BraneRen.IRC_Classes
     /// </summary>
     public class IrcClient
     {
-        private readonly string server;
-        private readonly int port;
+        private string server;
+        private int port;
         private readonly SynchronizationContext context;
         private readonly Encoding utf8 = new UTF8Encoding(false);
 
@@ -39,10 +39,8 @@ namespace BraneRen.IRC_Classes
         public event EventHandler<StringEventArgs> ServerMessage;
         public event EventHandler<ExceptionEventArgs> ExceptionThrown;
 
-        public IrcClient(string server, int port)
+        public IrcClient()
         {
-            this.server = server;
-            this.port = port;
             context = SynchronizationContext.Current;
         }
 
@@ -66,7 +64,7 @@ namespace BraneRen.IRC_Classes
         /// Returns at once. Connecting, registering and reading happen on a background thread.
         /// Does nothing while a connection is already open or being opened.
         /// </summary>
-        public void Connect()
+        public void Connect(string server, int port)
         {
             TcpClient mine;
             lock (sendLock)
@@ -75,6 +73,8 @@ namespace BraneRen.IRC_Classes
                 {
                     return;
                 }
+                this.server = server;
+                this.port = port;
                 tcp = new TcpClient();
                 mine = tcp;
             }

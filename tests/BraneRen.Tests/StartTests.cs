@@ -1,5 +1,3 @@
-using System.Configuration;
-using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,7 +17,6 @@ namespace BraneRen.Tests
                 ComboBox devices = ui.Get<ComboBox>("hardwareDrop");
                 Assert.True(devices.SelectedIndex >= 0);
                 Assert.Equal(10f, ui.Get<RichTextBox>("chatTextArea").Font.Size);
-                System.Console.WriteLine("CONFIG " + System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + " | " + ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath + " | " + Application.StartupPath);
             });
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -25,13 +26,34 @@ namespace BraneRen.Tests
         public string Chosen;
         public MainForm Form;
 
+        /// <summary>
+        /// Mono's WinForms posts to the first thread that made a window, so every test body runs
+        /// on one thread made for them all.
+        /// </summary>
+        private static readonly BlockingCollection<Action> bodies = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                while (true)
+                {
+                    bodies.Take()();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action<Ui> body)
         {
             // Every test starts from the program's shipped settings.
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "defaults.config"), AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, true);
             ConfigurationManager.RefreshSection("appSettings");
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            bodies.Add(() =>
             {
                 Ui ui = new Ui();
                 System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
@@ -55,11 +77,10 @@ namespace BraneRen.Tests
                     {
                         ui.Form.Dispose();
                     }
+                    done.Set();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.WaitOne();
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -86,6 +107,9 @@ namespace BraneRen.Tests
                     else if (dialog is FileDialog && Chosen != null)
                     {
                         typeof(FileDialog).GetField("fileNames", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, Chosen.Split('|'));
+                        // Mono's FileDialog treats its form closing by any other way than its Open
+                        // button as Cancel, unless this flag is set.
+                        typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, true);
                     }
                     open.DialogResult = Chosen == null ? DialogResult.Cancel : DialogResult.OK;
                 }
@@ -109,6 +133,15 @@ namespace BraneRen.Tests
                 Thread.Sleep(10);
             }
             return condition();
+        }
+
+        /// <summary>
+        /// A setting as saved in the config file. Mono's ConfigurationManager.RefreshSection does
+        /// not reload appSettings, so the file is read afresh.
+        /// </summary>
+        public static string Saved(string key)
+        {
+            return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key].Value;
         }
 
         /// <summary>

@@ -1,0 +1,376 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BraneRen.Settings_Classes;
+using NAudio.CoreAudioApi;
+using NAudio.Wave;
+using Xunit;
+
+namespace BraneRen.Tests
+{
+    public class MusicTests
+    {
+        private const string Device = "Stand-in Output (no sound device)";
+
+        private static readonly string Music = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "music");
+
+        private static string Track(string title)
+        {
+            return Path.Combine(Music, title + ".mp3");
+        }
+
+        /// <summary>
+        /// Each row as "number title length".
+        /// </summary>
+        private static List<string> Rows(Ui ui)
+        {
+            return ui.Get<ListView>("musicList").Items.Cast<ListViewItem>()
+                .Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text + " " + i.SubItems[3].Text)
+                .ToList();
+        }
+
+        private static void AddFiles(Ui ui, params string[] files)
+        {
+            ui.Chosen = string.Join("|", files);
+            ui.Menu("addFilesToolStripMenuItem");
+        }
+
+        /// <summary>
+        /// Moves a scroll bar the way a drag ends: the value is set, then its Scroll event runs
+        /// every handler the designer wired to it.
+        /// </summary>
+        private static void Scroll(Ui ui, string bar, int value)
+        {
+            HScrollBar slider = ui.Get<HScrollBar>(bar);
+            slider.Value = value;
+            typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(slider, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, value) });
+        }
+
+        private static string Text(Ui ui, string label)
+        {
+            return ui.Get<Label>(label).Text;
+        }
+
+        [Fact]
+        public void PlaylistAddsAFolderAndFilesAndClears()
+        {
+            Ui.Run(ui =>
+            {
+                ui.Chosen = Music;
+                ui.Menu("addDirToolStripMenuItem");
+                // The row order is checked on its own below; here only the rows and their numbers.
+                Assert.Equal(new[] { "1", "2" }, Rows(ui).Select(r => r.Substring(0, 1)));
+                Assert.Equal(new[] { "First Tone 00:00:03", "Second Tone 00:00:04" }, Rows(ui).Select(r => r.Substring(2)).OrderBy(r => r));
+                // The item text is the full path that playback opens.
+                Assert.All(ui.Get<ListView>("musicList").Items.Cast<ListViewItem>(), i => Assert.Equal(Track(i.SubItems[2].Text), i.Text));
+
+                AddFiles(ui, Track("Second Tone"), Track("First Tone"));
+                Assert.Equal(new[] { "3 Second Tone 00:00:04", "4 First Tone 00:00:03" }, Rows(ui).Skip(2));
+
+                ui.Menu("clearPlaylistToolStripMenuItem");
+                Assert.Empty(ui.Get<ListView>("musicList").Items);
+            });
+        }
+
+        [Fact]
+        public void AddFolderListsTracksInNameOrder()
+        {
+            Ui.Run(ui =>
+            {
+                ui.Chosen = Music;
+                ui.Menu("addDirToolStripMenuItem");
+                Assert.Equal(new[] { "1 First Tone 00:00:03", "2 Second Tone 00:00:04" }, Rows(ui));
+            });
+        }
+
+        [Fact]
+        public void AFileThatIsNotAudioIsSkippedWithoutTakingANumber()
+        {
+            Ui.Run(ui =>
+            {
+                AddFiles(ui, Track("First Tone"), Assembly.GetExecutingAssembly().Location, Track("Second Tone"));
+                Assert.Equal(new[] { "1 First Tone 00:00:03", "2 Second Tone 00:00:04" }, Rows(ui));
+            });
+        }
+
+        [Fact]
+        public void PlaysPausesSeeksMovesToTheNextTrackAndStops()
+        {
+            Ui.Run(ui =>
+            {
+                AddFiles(ui, Track("First Tone"), Track("Second Tone"));
+                ListView list = ui.Get<ListView>("musicList");
+                list.Items[0].Selected = true;
+                ui.Call("musicList_KeyPress", list, new KeyPressEventArgs('\r'));
+                Assert.Equal("First Tone", Text(ui, "nowPlayingText"));
+                Assert.Equal("00:03", Text(ui, "timeLab"));
+                Assert.True(ui.Pump(() => Text(ui, "trackLength") == "00:01", 2000));
+                foreach (string bar in new[] { "leftBar1", "middleBar1", "middle1Bar", "rightBar1", "right1Bar" })
+                {
+                    Assert.True(ui.Get<ProgressBar>(bar).Value > 0, bar);
+                }
+
+                // Paused, the track holds its place; the seek slider moves it to the second chosen.
+                ui.Click("button22");
+                MediaFoundationReader reader = ui.Get<MediaFoundationReader>("reader");
+                long held = reader.Position;
+                ui.Pump(() => false, 600);
+                Assert.Equal(held, reader.Position);
+                Scroll(ui, "mediaSlider1", 2);
+                Assert.Equal(2 * reader.WaveFormat.AverageBytesPerSecond, reader.Position);
+                Assert.True(ui.Pump(() => Text(ui, "trackLength") == "00:02", 1500));
+
+                // Resumed, the track plays to its end and the next one starts by itself.
+                ui.Click("button22");
+                Assert.True(ui.Pump(() => Text(ui, "nowPlayingText") == "Second Tone", 3000));
+                Assert.Equal("00:04", Text(ui, "timeLab"));
+
+                ui.Click("stopBtn");
+                reader = ui.Get<MediaFoundationReader>("reader");
+                held = reader.Position;
+                ui.Pump(() => false, 600);
+                Assert.Equal(held, reader.Position);
+                Assert.False(ui.Get<PictureBox>("pictureBox3").Visible);
+            });
+        }
+
+        [Fact]
+        public void DoubleClickAndPlayButtonStartTheSelectedTrackOrResumeThePausedOne()
+        {
+            Ui.Run(ui =>
+            {
+                AddFiles(ui, Track("First Tone"), Track("Second Tone"));
+                ListView list = ui.Get<ListView>("musicList");
+                list.Items[1].Selected = true;
+                ui.Call("musicList_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal("Second Tone", Text(ui, "nowPlayingText"));
+                Assert.Equal("00:04", Text(ui, "timeLab"));
+
+                list.Items[0].Selected = true;
+                ui.Click("playMusicBtn");
+                Assert.Equal("First Tone", Text(ui, "nowPlayingText"));
+                Assert.Equal(System.Drawing.Color.Black, list.Items[0].BackColor);
+                Assert.Equal(list.BackColor, list.Items[1].BackColor);
+
+                // While paused, play resumes the paused track rather than the selected one.
+                ui.Click("button22");
+                list.Items[1].Selected = true;
+                MediaFoundationReader reader = ui.Get<MediaFoundationReader>("reader");
+                long held = reader.Position;
+                ui.Click("playMusicBtn");
+                Assert.Same(reader, ui.Get<MediaFoundationReader>("reader"));
+                Assert.True(ui.Pump(() => reader.Position > held, 1000));
+                Assert.Equal("First Tone", Text(ui, "nowPlayingText"));
+            });
+        }
+
+        [Fact]
+        public void VolumeSliderSetsTheTrackVolumeAboveAFloor()
+        {
+            Ui.Run(ui =>
+            {
+                AddFiles(ui, Track("First Tone"), Track("Second Tone"));
+                ListView list = ui.Get<ListView>("musicList");
+                list.Items[0].Selected = true;
+                ui.Click("playMusicBtn");
+
+                Scroll(ui, "waveVolSlider", 50);
+                Assert.Equal(0.5f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
+                Scroll(ui, "waveVolSlider", 0);
+                Assert.Equal(0.001f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
+                Scroll(ui, "waveVolSlider", 30);
+                Assert.Equal(0.3f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
+
+                // The next track starts at the slider's volume.
+                list.Items[1].Selected = true;
+                ui.Click("playMusicBtn");
+                Assert.Equal("Second Tone", Text(ui, "nowPlayingText"));
+                Assert.Equal(0.3f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
+            });
+        }
+
+        [Fact]
+        public void OutputDevicePanelSavesTheDeviceForTheNextStart()
+        {
+            Ui.Run(ui =>
+            {
+                GroupBox panel = ui.Get<GroupBox>("settingsPanel");
+                ui.Menu("outputDeviceToolStripMenuItem");
+                Assert.True(panel.Visible);
+                ui.Click("button20");
+                Assert.False(panel.Visible);
+                ui.Call("s_MouseDoubleClick", ui.Get<PictureBox>("s"), new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.True(panel.Visible);
+                ComboBox devices = ui.Get<ComboBox>("hardwareDrop");
+                Assert.Equal(new[] { Device }, devices.Items.Cast<object>().Select(d => d.ToString()));
+
+                ui.Click("applyBtn");
+                Assert.Equal(new[] { "Settings saved successfully" }, ui.Messages);
+                Assert.False(panel.Visible);
+                ConfigurationManager.RefreshSection("appSettings");
+                Assert.Equal(Device, ConfigurationManager.AppSettings["SetAudioDeviceName"]);
+                Guid saved = Guid.Parse(ConfigurationManager.AppSettings["SetAudioDevice"]);
+                Assert.NotEqual(Guid.Empty, saved);
+                Assert.Equal(ui.Get<Guid>("idHere"), saved);
+
+                ui.Form.Dispose();
+                ui.Form = new MainForm();
+                Assert.Equal(Device, ui.Get<ComboBox>("hardwareDrop").SelectedItem.ToString());
+                Assert.Equal(saved, ui.Get<Guid>("idHere"));
+            });
+        }
+
+        [Fact]
+        public void PcVolumeAndSpeakerHelpersActOnTheSelectedDevice()
+        {
+            Ui.Run(ui =>
+            {
+                AudioHelper auds = new AudioHelper();
+                ComboBox devices = ui.Get<ComboBox>("hardwareDrop");
+                AudioEndpointVolume volume = ((MMDevice)devices.SelectedItem).AudioEndpointVolume;
+                float[] before = { volume.MasterVolumeLevelScalar, volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar };
+                try
+                {
+                    volume.MasterVolumeLevelScalar = 1f;
+                    Assert.Equal("100%", auds.PCVolumeUp(devices));
+                    Assert.Equal("98%", auds.PCVolumeDown(devices));
+                    Assert.Equal("98%", auds.CurrentSysVol(devices));
+
+                    Assert.Equal("Left Muted", auds.PCSpeakerLeftMute(devices));
+                    Assert.Equal(new[] { 0f, 0.98f }, new[] { volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar });
+                    Assert.Equal("Right Muted", auds.PCSpeakerRightMute(devices));
+                    Assert.Equal(new[] { 0.98f, 0f }, new[] { volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar });
+                    float original = auds.getOriginalvolume(devices);
+                    Assert.Equal(0.98f, original);
+                    Assert.Equal("CENTER PLAYBACK", auds.PCSpeakerCenterUnMuted(devices, original));
+                    Assert.Equal(new[] { 0.98f, 0.98f }, new[] { volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar });
+
+                    string last = "";
+                    for (int i = 0; i < 60; i++)
+                    {
+                        last = auds.PCVolumeDown(devices);
+                    }
+                    Assert.Equal("0%", last);
+                    Assert.Equal("2%", auds.PCVolumeUp(devices));
+                }
+                finally
+                {
+                    volume.MasterVolumeLevelScalar = before[0];
+                    volume.Channels[0].VolumeLevelScalar = before[1];
+                    volume.Channels[1].VolumeLevelScalar = before[2];
+                }
+            });
+        }
+
+        [Fact]
+        public void WaveVolumeStepsStayBetweenSilenceAndFullVolume()
+        {
+            AudioHelper auds = new AudioHelper();
+            using (MediaFoundationReader reader = new MediaFoundationReader(Track("First Tone")))
+            {
+                VolumeWaveProvider16 pcm = new VolumeWaveProvider16(reader);
+                Assert.Equal("0.0", auds.WaveVolumeUp(pcm));
+                Assert.Equal(1f, pcm.Volume);
+                Assert.Equal(0.9f.ToString(), auds.WaveVolumeDown(pcm));
+                for (int i = 0; i < 12; i++)
+                {
+                    auds.WaveVolumeDown(pcm);
+                }
+                // Steps of 0.1 in float land a hair off 0 and 1; they must stop there.
+                Assert.InRange(pcm.Volume, -0.0001f, 0.0001f);
+                for (int i = 0; i < 12; i++)
+                {
+                    auds.WaveVolumeUp(pcm);
+                }
+                Assert.InRange(pcm.Volume, 0.9999f, 1.0001f);
+            }
+        }
+
+        [Fact]
+        public void MeterSeekAndTimeHelpersFollowThePlayingTrack()
+        {
+            Ui.Run(ui =>
+            {
+                AudioHelper auds = new AudioHelper();
+                AddFiles(ui, Track("First Tone"));
+                ui.Get<ListView>("musicList").Items[0].Selected = true;
+                ui.Click("playMusicBtn");
+                ui.Pump(() => false, 300);
+                string[] meter = auds.MeterReadings(ui.Get<ComboBox>("hardwareDrop")).Split('$');
+                Assert.Equal(3, meter.Length);
+                Assert.All(meter, m => Assert.InRange(int.Parse(m), 1, 100));
+
+                ui.Click("button22");
+                MediaFoundationReader reader = ui.Get<MediaFoundationReader>("reader");
+                int second = reader.WaveFormat.AverageBytesPerSecond;
+                reader.Position = second;
+                auds.audioSeekForward(reader, 1);
+                Assert.Equal(2 * second, reader.Position);
+                Assert.Equal("0:2,2", auds.trackTimeSofar(reader));
+                auds.audioSeekBack(reader, 1);
+                Assert.Equal(second, reader.Position);
+            });
+        }
+
+        [Fact]
+        public void PlayFilePlaysThePickedFileAndCancellingDoesNothing()
+        {
+            Ui.Run(ui =>
+            {
+                AudioHelper auds = new AudioHelper();
+                using (Timer monitor = new Timer())
+                {
+                    ui.Chosen = Track("First Tone");
+                    Assert.Equal("0 : 3$First Tone.mp3", auds.playFile(null, null, null, TimeSpan.Zero, monitor, ui.Get<Guid>("idHere")));
+                    Assert.True(monitor.Enabled);
+                    Assert.Empty(ui.Messages);
+
+                    ui.Chosen = null;
+                    Assert.Equal("", auds.playFile(null, null, null, TimeSpan.Zero, new Timer(), ui.Get<Guid>("idHere")));
+                    Assert.Empty(ui.Messages);
+                }
+            });
+        }
+
+        [Fact]
+        public void FileHelpersFindFilesByExtension()
+        {
+            AudioHelper auds = new AudioHelper();
+            string root = Path.Combine(Path.GetTempPath(), "braneren-files-" + Guid.NewGuid().ToString("N"));
+            string alerts = Path.Combine(Application.StartupPath, "braneren-alerts-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                foreach (string file in new[] { "a.mp3", "b.wma", "c.m4a", "d.mp4", "e.txt", "f.wav", "sub/g.mp3" })
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(root, file)));
+                    File.WriteAllText(Path.Combine(root, file), "");
+                }
+                Func<IEnumerable<string>, IEnumerable<string>> names = paths => paths.Select(p => p.Substring(root.Length + 1)).OrderBy(p => p);
+                Assert.Equal(new[] { "a.mp3", "b.wma", "c.m4a", "d.mp4", "e.txt", "f.wav", "sub/g.mp3" }, names(auds.GetAllFiles(root)));
+                Assert.Equal(new[] { "a.mp3", "b.wma", "c.m4a", "d.mp4", "sub/g.mp3" }, names(auds.GetAllFilesInDirectory(root)));
+
+                foreach (string file in new[] { "x.wav", "y.WAV", "z.txt", "sub/w.wav" })
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(alerts, file)));
+                    File.WriteAllText(Path.Combine(alerts, file), "");
+                }
+                Assert.Equal(new[] { "x.wav", "y.WAV" }, new SettingsMethods().GetFiles(".wav", Path.GetFileName(alerts)).Select(Path.GetFileName).OrderBy(p => p));
+            }
+            finally
+            {
+                foreach (string dir in new[] { root, alerts })
+                {
+                    if (Directory.Exists(dir))
+                    {
+                        Directory.Delete(dir, true);
+                    }
+                }
+            }
+        }
+    }
+}
