@@ -199,6 +199,7 @@ namespace BraneRen
             // 
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Size = new System.Drawing.Size(1180, 24);
+            this.menuStrip1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.connectToolStripMenuItem,
@@ -1586,6 +1587,8 @@ namespace BraneRen
             // 
             this.BackColor = System.Drawing.Color.DimGray;
             this.ClientSize = new System.Drawing.Size(1180, 700);
+            this.Controls.Add(this.button14);
+            this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.smileyList);
             this.Controls.Add(this.conPanel);
             this.Controls.Add(this.serListPanel);
@@ -1593,8 +1596,6 @@ namespace BraneRen
             this.Controls.Add(this.fontsPanel);
             this.Controls.Add(this.settingsPanel);
             this.Controls.Add(this.menuStrip1);
-            this.Controls.Add(this.button14);
-            this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.ChatPanel);
             this.Controls.Add(this.infoTextArea);
             this.Controls.Add(this.serverTextBox);
