@@ -180,12 +180,12 @@ namespace BraneRen.Settings_Classes
                     // GetTextStream splits on. Three entries give two commas.
                     if (i < listCount)
                     {
-                        sb.Append(server.serverUrl + " - " + server.serverPort + ",");
+                        sb.Append(server.serverUrl.Trim() + " - " + server.serverPort.Trim() + ",");
                         sb.Append(Environment.NewLine);
                     }
                     if (i == listCount)
                     {
-                        sb.Append(server.serverUrl + " - " + server.serverPort);
+                        sb.Append(server.serverUrl.Trim() + " - " + server.serverPort.Trim());
                     }
                 }
                 //Finally save to file
@@ -245,9 +245,12 @@ namespace BraneRen.Settings_Classes
         public string GetAppsettings(string key)
         {
             string result = "NO KEY EXISTS FOR REQUEST";
-            if (ConfigurationManager.AppSettings[key] != null)
+            // Read from the file: Mono's RefreshSection does not reload AppSettings, so a value
+            // saved by UpdateSetting would not be seen until the next start.
+            KeyValueConfigurationElement setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key];
+            if (setting != null)
             {
-                result = ConfigurationManager.AppSettings[key];
+                result = setting.Value;
             }
 
             return result;

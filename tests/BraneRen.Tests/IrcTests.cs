@@ -72,6 +72,11 @@ namespace BraneRen.Tests
                 Assert.False(ui.Get<IrcClient>("client").Connected);
                 Assert.False(ui.Get<TabControl>("joinChannelBtn4").Enabled);
 
+                // Opening the panel again fills it from the saved settings.
+                ui.Get<TextBox>("nickBox").Text = "";
+                ui.Get<GroupBox>("conPanel").Visible = false;
+                ui.Menu("connectToolStripMenuItem");
+                Assert.Equal(me, ui.Get<TextBox>("nickBox").Text);
             });
         }
 
@@ -104,7 +109,7 @@ namespace BraneRen.Tests
                 try
                 {
                     ListView users = ui.Get<ListView>("userList1");
-                    Assert.True(ui.Pump(() => Has(users, bob)));
+                    Assert.True(ui.Pump(() => Has(users, bob)), string.Join(",", users.Items.Cast<ListViewItem>().Select(i => i.Text)) + " / " + ui.Get<RichTextBox>("infoTextArea").Text);
                     Assert.Equal(Color.LimeGreen, users.Items.Cast<ListViewItem>().First(i => i.Text == "@" + me).ForeColor);
                     Assert.True(ui.Pump(() => ui.Get<Label>("numUsersLab1").Text == "No: 2"));
 
@@ -203,7 +208,13 @@ namespace BraneRen.Tests
                 ui.Get<TabControl>("joinChannelBtn4").SelectedTab = ui.Get<TabPage>("tabPage2");
                 ui.Get<TextBox>("chanBox2").Text = "second";
                 ui.Click("button1");
-                Assert.True(ui.Pump(() => Has(ui.Get<ListView>("userList2"), "@" + me)));
+                ListView users = ui.Get<ListView>("userList2");
+                Assert.True(ui.Pump(() => Has(users, "@" + me)));
+
+                // Refresh Users asks for every joined tab's NAMES again.
+                users.Items.Clear();
+                ui.Menu("refreshUsersToolStripMenuItem");
+                Assert.True(ui.Pump(() => Has(users, "@" + me)));
                 ui.Menu("leaveChannelToolStripMenuItem");
                 Assert.True(ui.Pump(() => ui.Get<RichTextBox>("infoTextArea").Text.Contains("ALERT : USER LEFT " + me + " #second")));
                 ui.Enter("msgBox2", "nobody", "msgBox2_KeyPress");

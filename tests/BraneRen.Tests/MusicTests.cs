@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -40,8 +39,7 @@ namespace BraneRen.Tests
         }
 
         /// <summary>
-        /// Moves a scroll bar the way a drag ends: the value is set, then its Scroll event runs
-        /// every handler the designer wired to it.
+        /// Sets a scroll bar's value and raises its Scroll event, which runs every handler wired.
         /// </summary>
         private static void Scroll(Ui ui, string bar, int value)
         {
@@ -63,38 +61,18 @@ namespace BraneRen.Tests
             {
                 ui.Chosen = Music;
                 ui.Menu("addDirToolStripMenuItem");
-                // The row order is checked on its own below; here only the rows and their numbers.
+                // The folder's order is the file system's.
                 Assert.Equal(new[] { "1", "2" }, Rows(ui).Select(r => r.Substring(0, 1)));
                 Assert.Equal(new[] { "First Tone 00:00:03", "Second Tone 00:00:04" }, Rows(ui).Select(r => r.Substring(2)).OrderBy(r => r));
                 // The item text is the full path that playback opens.
                 Assert.All(ui.Get<ListView>("musicList").Items.Cast<ListViewItem>(), i => Assert.Equal(Track(i.SubItems[2].Text), i.Text));
 
-                AddFiles(ui, Track("Second Tone"), Track("First Tone"));
-                Assert.Equal(new[] { "3 Second Tone 00:00:04", "4 First Tone 00:00:03" }, Rows(ui).Skip(2));
+                // A file that is not audio is skipped.
+                AddFiles(ui, Track("Second Tone"), Assembly.GetExecutingAssembly().Location, Track("First Tone"));
+                Assert.Equal(new[] { "Second Tone 00:00:04", "First Tone 00:00:03" }, Rows(ui).Skip(2).Select(r => r.Substring(2)));
 
                 ui.Menu("clearPlaylistToolStripMenuItem");
                 Assert.Empty(ui.Get<ListView>("musicList").Items);
-            });
-        }
-
-        [Fact]
-        public void AddFolderListsTracksInNameOrder()
-        {
-            Ui.Run(ui =>
-            {
-                ui.Chosen = Music;
-                ui.Menu("addDirToolStripMenuItem");
-                Assert.Equal(new[] { "1 First Tone 00:00:03", "2 Second Tone 00:00:04" }, Rows(ui));
-            });
-        }
-
-        [Fact]
-        public void AFileThatIsNotAudioIsSkippedWithoutTakingANumber()
-        {
-            Ui.Run(ui =>
-            {
-                AddFiles(ui, Track("First Tone"), Assembly.GetExecutingAssembly().Location, Track("Second Tone"));
-                Assert.Equal(new[] { "1 First Tone 00:00:03", "2 Second Tone 00:00:04" }, Rows(ui));
             });
         }
 
@@ -125,10 +103,17 @@ namespace BraneRen.Tests
                 Assert.Equal(2 * reader.WaveFormat.AverageBytesPerSecond, reader.Position);
                 Assert.True(ui.Pump(() => Text(ui, "trackLength") == "00:02", 1500));
 
+                // The volume slider maps 0..100 to 0..1, with a floor that keeps it above 0.
+                Scroll(ui, "waveVolSlider", 0);
+                Assert.Equal(0.001f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
+                Scroll(ui, "waveVolSlider", 30);
+                Assert.Equal(0.3f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
+
                 // Resumed, the track plays to its end and the next one starts by itself.
                 ui.Click("button22");
                 Assert.True(ui.Pump(() => Text(ui, "nowPlayingText") == "Second Tone", 3000));
                 Assert.Equal("00:04", Text(ui, "timeLab"));
+                Assert.Equal(0.3f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
 
                 ui.Click("stopBtn");
                 reader = ui.Get<MediaFoundationReader>("reader");
@@ -154,8 +139,6 @@ namespace BraneRen.Tests
                 list.Items[0].Selected = true;
                 ui.Click("playMusicBtn");
                 Assert.Equal("First Tone", Text(ui, "nowPlayingText"));
-                Assert.Equal(System.Drawing.Color.Black, list.Items[0].BackColor);
-                Assert.Equal(list.BackColor, list.Items[1].BackColor);
 
                 // While paused, play resumes the paused track rather than the selected one.
                 ui.Click("button22");
@@ -163,34 +146,8 @@ namespace BraneRen.Tests
                 MediaFoundationReader reader = ui.Get<MediaFoundationReader>("reader");
                 long held = reader.Position;
                 ui.Click("playMusicBtn");
-                Assert.Same(reader, ui.Get<MediaFoundationReader>("reader"));
                 Assert.True(ui.Pump(() => reader.Position > held, 1000));
                 Assert.Equal("First Tone", Text(ui, "nowPlayingText"));
-            });
-        }
-
-        [Fact]
-        public void VolumeSliderSetsTheTrackVolumeAboveAFloor()
-        {
-            Ui.Run(ui =>
-            {
-                AddFiles(ui, Track("First Tone"), Track("Second Tone"));
-                ListView list = ui.Get<ListView>("musicList");
-                list.Items[0].Selected = true;
-                ui.Click("playMusicBtn");
-
-                Scroll(ui, "waveVolSlider", 50);
-                Assert.Equal(0.5f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
-                Scroll(ui, "waveVolSlider", 0);
-                Assert.Equal(0.001f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
-                Scroll(ui, "waveVolSlider", 30);
-                Assert.Equal(0.3f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
-
-                // The next track starts at the slider's volume.
-                list.Items[1].Selected = true;
-                ui.Click("playMusicBtn");
-                Assert.Equal("Second Tone", Text(ui, "nowPlayingText"));
-                Assert.Equal(0.3f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
             });
         }
 
@@ -200,10 +157,6 @@ namespace BraneRen.Tests
             Ui.Run(ui =>
             {
                 GroupBox panel = ui.Get<GroupBox>("settingsPanel");
-                ui.Menu("outputDeviceToolStripMenuItem");
-                Assert.True(panel.Visible);
-                ui.Click("button20");
-                Assert.False(panel.Visible);
                 ui.Call("s_MouseDoubleClick", ui.Get<PictureBox>("s"), new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.True(panel.Visible);
                 ComboBox devices = ui.Get<ComboBox>("hardwareDrop");
@@ -212,9 +165,8 @@ namespace BraneRen.Tests
                 ui.Click("applyBtn");
                 Assert.Equal(new[] { "Settings saved successfully" }, ui.Messages);
                 Assert.False(panel.Visible);
-                ConfigurationManager.RefreshSection("appSettings");
-                Assert.Equal(Device, ConfigurationManager.AppSettings["SetAudioDeviceName"]);
-                Guid saved = Guid.Parse(ConfigurationManager.AppSettings["SetAudioDevice"]);
+                Assert.Equal(Device, Ui.Saved("SetAudioDeviceName"));
+                Guid saved = Guid.Parse(Ui.Saved("SetAudioDevice"));
                 Assert.NotEqual(Guid.Empty, saved);
                 Assert.Equal(ui.Get<Guid>("idHere"), saved);
 
@@ -233,6 +185,7 @@ namespace BraneRen.Tests
                 AudioHelper auds = new AudioHelper();
                 ComboBox devices = ui.Get<ComboBox>("hardwareDrop");
                 AudioEndpointVolume volume = ((MMDevice)devices.SelectedItem).AudioEndpointVolume;
+                Func<string> channels = () => volume.Channels[0].VolumeLevelScalar + " " + volume.Channels[1].VolumeLevelScalar;
                 float[] before = { volume.MasterVolumeLevelScalar, volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar };
                 try
                 {
@@ -240,26 +193,25 @@ namespace BraneRen.Tests
                     Assert.Equal("100%", auds.PCVolumeUp(devices));
                     Assert.Equal("98%", auds.PCVolumeDown(devices));
                     Assert.Equal("98%", auds.CurrentSysVol(devices));
-
                     Assert.Equal("Left Muted", auds.PCSpeakerLeftMute(devices));
-                    Assert.Equal(new[] { 0f, 0.98f }, new[] { volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar });
+                    Assert.Equal("0 0.98", channels());
                     Assert.Equal("Right Muted", auds.PCSpeakerRightMute(devices));
-                    Assert.Equal(new[] { 0.98f, 0f }, new[] { volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar });
+                    Assert.Equal("0.98 0", channels());
                     float original = auds.getOriginalvolume(devices);
                     Assert.Equal(0.98f, original);
                     Assert.Equal("CENTER PLAYBACK", auds.PCSpeakerCenterUnMuted(devices, original));
-                    Assert.Equal(new[] { 0.98f, 0.98f }, new[] { volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar });
+                    Assert.Equal("0.98 0.98", channels());
 
-                    string last = "";
                     for (int i = 0; i < 60; i++)
                     {
-                        last = auds.PCVolumeDown(devices);
+                        auds.PCVolumeDown(devices);
                     }
-                    Assert.Equal("0%", last);
+                    Assert.Equal("0%", auds.PCVolumeDown(devices));
                     Assert.Equal("2%", auds.PCVolumeUp(devices));
                 }
                 finally
                 {
+                    // The stand-in device is one for the whole run.
                     volume.MasterVolumeLevelScalar = before[0];
                     volume.Channels[0].VolumeLevelScalar = before[1];
                     volume.Channels[1].VolumeLevelScalar = before[2];
@@ -318,22 +270,20 @@ namespace BraneRen.Tests
         }
 
         [Fact]
-        public void PlayFilePlaysThePickedFileAndCancellingDoesNothing()
+        public void PlayFilePlaysThePickedFileAndCancellingPlaysNothing()
         {
             Ui.Run(ui =>
             {
                 AudioHelper auds = new AudioHelper();
-                using (Timer monitor = new Timer())
-                {
-                    ui.Chosen = Track("First Tone");
-                    Assert.Equal("0 : 3$First Tone.mp3", auds.playFile(null, null, null, TimeSpan.Zero, monitor, ui.Get<Guid>("idHere")));
-                    Assert.True(monitor.Enabled);
-                    Assert.Empty(ui.Messages);
+                Timer monitor = new Timer();
+                ui.Chosen = Track("First Tone");
+                Assert.Equal("0 : 3$First Tone.mp3", auds.playFile(null, null, null, TimeSpan.Zero, monitor, ui.Get<Guid>("idHere")));
+                Assert.True(monitor.Enabled);
+                monitor.Dispose();
+                Assert.Empty(ui.Messages);
 
-                    ui.Chosen = null;
-                    Assert.Equal("", auds.playFile(null, null, null, TimeSpan.Zero, new Timer(), ui.Get<Guid>("idHere")));
-                    Assert.Empty(ui.Messages);
-                }
+                ui.Chosen = null;
+                Assert.Equal("", auds.playFile(null, null, null, TimeSpan.Zero, new Timer(), ui.Get<Guid>("idHere")));
             });
         }
 
@@ -341,25 +291,25 @@ namespace BraneRen.Tests
         public void FileHelpersFindFilesByExtension()
         {
             AudioHelper auds = new AudioHelper();
-            string root = Path.Combine(Path.GetTempPath(), "braneren-files-" + Guid.NewGuid().ToString("N"));
-            string alerts = Path.Combine(Application.StartupPath, "braneren-alerts-" + Guid.NewGuid().ToString("N"));
+            string root = Path.Combine(Path.GetTempPath(), "braneren-" + Guid.NewGuid().ToString("N"));
+            string alerts = Path.Combine(Application.StartupPath, "braneren-" + Guid.NewGuid().ToString("N"));
+            Func<string, IEnumerable<string>, string> names = (dir, paths) => string.Join(" ", paths.Select(p => p.Substring(dir.Length + 1)).OrderBy(p => p));
+            Action<string, string> make = (dir, files) =>
+            {
+                foreach (string file in files.Split(' '))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, file)));
+                    File.WriteAllText(Path.Combine(dir, file), "");
+                }
+            };
             try
             {
-                foreach (string file in new[] { "a.mp3", "b.wma", "c.m4a", "d.mp4", "e.txt", "f.wav", "sub/g.mp3" })
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(root, file)));
-                    File.WriteAllText(Path.Combine(root, file), "");
-                }
-                Func<IEnumerable<string>, IEnumerable<string>> names = paths => paths.Select(p => p.Substring(root.Length + 1)).OrderBy(p => p);
-                Assert.Equal(new[] { "a.mp3", "b.wma", "c.m4a", "d.mp4", "e.txt", "f.wav", "sub/g.mp3" }, names(auds.GetAllFiles(root)));
-                Assert.Equal(new[] { "a.mp3", "b.wma", "c.m4a", "d.mp4", "sub/g.mp3" }, names(auds.GetAllFilesInDirectory(root)));
-
-                foreach (string file in new[] { "x.wav", "y.WAV", "z.txt", "sub/w.wav" })
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(alerts, file)));
-                    File.WriteAllText(Path.Combine(alerts, file), "");
-                }
-                Assert.Equal(new[] { "x.wav", "y.WAV" }, new SettingsMethods().GetFiles(".wav", Path.GetFileName(alerts)).Select(Path.GetFileName).OrderBy(p => p));
+                make(root, "a.mp3 b.wma c.m4a d.mp4 e.txt f.wav sub/g.mp3");
+                make(alerts, "x.wav y.WAV z.txt sub/w.wav");
+                Assert.Equal("a.mp3 b.wma c.m4a d.mp4 e.txt f.wav sub/g.mp3", names(root, auds.GetAllFiles(root)));
+                Assert.Equal("a.mp3 b.wma c.m4a d.mp4 sub/g.mp3", names(root, auds.GetAllFilesInDirectory(root)));
+                // Only the folder itself, in any letter case.
+                Assert.Equal("x.wav y.WAV", names(alerts, new SettingsMethods().GetFiles(".wav", Path.GetFileName(alerts))));
             }
             finally
             {

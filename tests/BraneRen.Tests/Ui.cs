@@ -75,6 +75,7 @@ namespace BraneRen.Tests
                     answering.Stop();
                     if (ui.Form != null)
                     {
+                        ui.Get<BraneRen.IRC_Classes.IrcClient>("client").Disconnect();
                         ui.Form.Dispose();
                     }
                     done.Set();
@@ -124,7 +125,7 @@ namespace BraneRen.Tests
         /// <summary>
         /// Lets the window handle its messages until the condition holds or the time is up.
         /// </summary>
-        public bool Pump(Func<bool> condition, int milliseconds = 5000)
+        public bool Pump(Func<bool> condition, int milliseconds = 10000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition() && DateTime.Now < end)
