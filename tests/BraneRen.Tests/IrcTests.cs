@@ -32,6 +32,8 @@ namespace BraneRen.Tests
             ui.Get<TextBox>("channelBox").Text = channel;
             ui.Enter("nickBox", nick, "nickBox_KeyPress");
             Assert.True(ui.Pump(() => ui.Get<Button>("conBtn").Text != "C o n n e c t"), "no welcome from 127.0.0.1:6667");
+            // The server may hold the JOIN back a little: wait until the list shows us.
+            Assert.True(ui.Pump(() => Has(ui.Get<ListView>("userList1"), "@" + nick)));
         }
 
         private static IrcClient Other(Ui ui, string nick, string channel, List<string> seen)
@@ -63,7 +65,6 @@ namespace BraneRen.Tests
                 Assert.Equal("#start", ui.Get<Label>("labChan1").Text);
                 Assert.True(ui.Get<TabControl>("joinChannelBtn4").Enabled);
                 Assert.True(ui.Pump(() => ui.Get<RichTextBox>("infoTextArea").Text.Contains(" 001 " + me)));
-                Assert.True(ui.Pump(() => Has(ui.Get<ListView>("userList1"), "@" + me)));
                 Assert.Equal(me, Ui.Saved("PastNickName"));
                 Assert.Equal("#start", Ui.Saved("CurrentChannel"));
 
@@ -109,7 +110,7 @@ namespace BraneRen.Tests
                 try
                 {
                     ListView users = ui.Get<ListView>("userList1");
-                    Assert.True(ui.Pump(() => Has(users, bob)), string.Join(",", users.Items.Cast<ListViewItem>().Select(i => i.Text)) + " / " + ui.Get<RichTextBox>("infoTextArea").Text);
+                    Assert.True(ui.Pump(() => Has(users, bob)));
                     Assert.Equal(Color.LimeGreen, users.Items.Cast<ListViewItem>().First(i => i.Text == "@" + me).ForeColor);
                     Assert.True(ui.Pump(() => ui.Get<Label>("numUsersLab1").Text == "No: 2"));
 
