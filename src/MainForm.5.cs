@@ -159,19 +159,12 @@ namespace BraneRen
             return false;
         }
 
+        /// <summary>
+        /// The same as Enter in the nick box: connects, or disconnects once connected.
+        /// </summary>
         private void conBtn_Click(object sender, EventArgs e)
         {
-            if (conBtn.Text == "C o n n e c t")
-            {
-                connectingLoader.Visible = true;
-                disconnectToolStripMenuItem.Enabled = false;
-                DoConnect();
-            }
-            else
-            {
-                DoDisconnect();
-                connectingLoader.Visible = false;
-            }
+            nickBox_KeyPress(nickBox, new KeyPressEventArgs((char)13));
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -28,7 +28,7 @@ namespace BraneRen.IRC_Classes
         private NetworkStream stream;
         private volatile bool connected;
 
-        public event EventHandler OnConnect;
+        public event EventHandler<EventArgs> OnConnect;
         public event EventHandler<UpdateUsersEventArgs> UpdateUsers;
         public event EventHandler<UserJoinedEventArgs> UserJoined;
         public event EventHandler<UserLeftEventArgs> UserLeft;
@@ -412,22 +412,6 @@ namespace BraneRen.IRC_Classes
             {
             }
             client.Close();
-        }
-
-        private void Raise(EventHandler handler, EventArgs e)
-        {
-            if (handler == null)
-            {
-                return;
-            }
-            if (context != null)
-            {
-                context.Post(state => handler(this, e), null);
-            }
-            else
-            {
-                handler(this, e);
-            }
         }
 
         private void Raise<T>(EventHandler<T> handler, T e) where T : EventArgs
