@@ -137,12 +137,11 @@ namespace BraneRen.Tests
         }
 
         /// <summary>
-        /// A setting as saved in the config file. Mono's ConfigurationManager.RefreshSection does
-        /// not reload appSettings, so the file is read afresh.
+        /// A setting as saved in the config file.
         /// </summary>
         public static string Saved(string key)
         {
-            return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key].Value;
+            return new BraneRen.Settings_Classes.SettingsMethods().GetAppsettings(key);
         }
 
         /// <summary>
