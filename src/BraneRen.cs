@@ -441,10 +441,8 @@ namespace BraneRen.Settings_Classes
             MMDevice device = ((MMDevice)comboBoxSelectedDevice.SelectedItem);
 
             device.AudioEndpointVolume.VolumeStepUp();
-            string trunc_vol = (device.AudioEndpointVolume.MasterVolumeLevelScalar * 100).ToString();
-            // Readings longer than three characters keep only their first character. A level
-            // printed as "56.00001" comes back as "5", while "100" and "6" stay whole. The text
-            // follows the current culture's number format.
+            string trunc_vol = Math.Round(device.AudioEndpointVolume.MasterVolumeLevelScalar * 100).ToString();
+            // The level is rounded to a whole percent: 0.5600001 comes back as "56".
             if (trunc_vol.Length > 3)
             {
                 trunc_vol = trunc_vol.Substring(0, 1);
@@ -457,7 +455,7 @@ namespace BraneRen.Settings_Classes
             MMDevice device = ((MMDevice)comboBoxSelectedDevice.SelectedItem);
 
             device.AudioEndpointVolume.VolumeStepDown();
-            string trunc_vol = (device.AudioEndpointVolume.MasterVolumeLevelScalar * 100).ToString();
+            string trunc_vol = Math.Round(device.AudioEndpointVolume.MasterVolumeLevelScalar * 100).ToString();
             if (trunc_vol.Length > 3)
             {
                 trunc_vol = trunc_vol.Substring(0, 1);
@@ -469,7 +467,7 @@ namespace BraneRen.Settings_Classes
         {
             MMDevice device = ((MMDevice)comboBoxSelectedDevice.SelectedItem);
 
-            string trunc_vol = (device.AudioEndpointVolume.MasterVolumeLevelScalar * 100).ToString();
+            string trunc_vol = Math.Round(device.AudioEndpointVolume.MasterVolumeLevelScalar * 100).ToString();
             if (trunc_vol.Length > 3)
             {
                 trunc_vol = trunc_vol.Substring(0, 1);

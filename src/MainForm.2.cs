@@ -748,7 +748,7 @@ namespace BraneRen
                 {
                     foreach (string channel in channels)
                     {
-                        var leaveRoom = await client.SendServerAsync("NAMES #" + channel);
+                        var leaveRoom = await client.SendServerAsync("NAMES #" + channel.TrimStart('#'));
                     }
 
 
@@ -818,9 +818,9 @@ namespace BraneRen
             {
                 foreach (string channel in channels)
                 {
-                    // A "#" is prepended, so tab titles hold channel names without it, for example
-                    // a tab "help" asks for "NAMES #help".
-                    client.SendServer("NAMES #" + channel);
+                    // Tab titles hold channel names as typed, with or without "#": a tab "help" or
+                    // "#help" asks for "NAMES #help".
+                    client.SendServer("NAMES #" + channel.TrimStart('#'));
                 }
 
                 GC.Collect();

@@ -871,6 +871,7 @@ namespace BraneRen
             // Clear removes the columns as well as the items. The column count check in the
             // loaders then rebuilds them.
             musicList.Clear();
+            prevSongIndex = -1;
         }
 
 

@@ -132,7 +132,7 @@ namespace BraneRen
         {
             try
             {
-                infoTextArea.BeginInvoke((MethodInvoker)delegate { infoTextArea.AppendText(Environment.NewLine + line); });
+                infoTextArea.BeginInvoke((MethodInvoker)delegate { infoTextArea.AppendText(line + Environment.NewLine); });
             }
             catch (InvalidOperationException)
             {

@@ -1590,8 +1590,8 @@ namespace BraneRen
             this.Controls.Add(this.button14);
             this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.smileyList);
-            this.Controls.Add(this.conPanel);
             this.Controls.Add(this.serListPanel);
+            this.Controls.Add(this.conPanel);
             this.Controls.Add(this.alertPanel);
             this.Controls.Add(this.fontsPanel);
             this.Controls.Add(this.settingsPanel);

@@ -990,11 +990,10 @@ namespace BraneRen
         private void client_PrivateMessage(object sender, PrivateMessageEventArgs e)
         {
             List<string> xPM = new List<string>();
-            foreach (var item in pmUserList.Items) { xPM.Add(item.ToString()); }
-            // The duplicate check compares against ListViewItem.ToString(), which gives
-            // "ListViewItem: {nick}", so the sender is wrapped the same way. The match is exact
+            foreach (ListViewItem item in pmUserList.Items) { xPM.Add(item.Text); }
+            // The duplicate check compares the items' texts with the sender. The match is exact
             // and case-sensitive.
-            if (!xPM.Contains("ListViewItem: {" + e.From + "}"))
+            if (!xPM.Contains(e.From))
             {
                 pmUserList.Items.Add(e.From);
             }

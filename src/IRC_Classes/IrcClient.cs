@@ -146,10 +146,13 @@ namespace BraneRen.IRC_Classes
         private void Run(TcpClient mine)
         {
             NetworkStream ns;
+            StreamReader reader;
             try
             {
                 mine.Connect(server, port);
                 ns = mine.GetStream();
+                // Made before the first write: a failed write closes the stream.
+                reader = new StreamReader(ns, utf8, false);
             }
             catch (Exception x)
             {
@@ -176,7 +179,6 @@ namespace BraneRen.IRC_Classes
             Write("NICK " + Nick);
             Write("USER " + Nick + " 0 * :" + Nick);
 
-            StreamReader reader = new StreamReader(ns, utf8, false);
             Exception error = null;
             while (true)
             {

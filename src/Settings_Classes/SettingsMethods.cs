@@ -49,10 +49,10 @@ namespace BraneRen.Settings_Classes
             }
             if(String.IsNullOrWhiteSpace(text) == false)
             {
-                // Only commas separate entries, so the newline written after each comma stays at
-                // the start of the next entry. For example, "a - 6667,\r\nb - 6669" splits into "a
-                // - 6667" and "\r\nb - 6669".
-                string[] result = text.Split(',').ToArray();
+                // Commas separate entries, and each entry is trimmed of the newline written after
+                // its comma. For example, "a - 6667,\r\nb - 6669" splits into "a - 6667" and
+                // "b - 6669".
+                string[] result = text.Split(',').Select(entry => entry.Trim()).ToArray();
                 return result;
             }
 
@@ -98,9 +98,9 @@ namespace BraneRen.Settings_Classes
 
 
         /// <summary>
-        /// Appends one "url - port" entry after a comma and newline, leaving the existing text as
-        /// it is. Returns false on any failure, including a missing file, since the file is read
-        /// first.
+        /// Appends one "url - port" entry, after a comma and newline when the file already holds
+        /// entries, leaving the existing text as it is. Returns false on any failure, including a
+        /// missing file, since the file is read first.
         /// </summary>
         public bool UpdateServerList(string url, int port)
         {
@@ -123,8 +123,11 @@ namespace BraneRen.Settings_Classes
                 {
                     StringBuilder sb = new StringBuilder();
                     sb.Append(text);
-                    sb.Append(",");
-                    sb.Append(Environment.NewLine);
+                    if (String.IsNullOrWhiteSpace(text) == false)
+                    {
+                        sb.Append(",");
+                        sb.Append(Environment.NewLine);
+                    }
                     sb.Append(url);
                     sb.Append(" - " + port);
 

@@ -2,6 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using BraneRen.IRC_Classes;
 using Xunit;
@@ -137,6 +142,9 @@ namespace BraneRen.Tests
                     ListView pmUsers = ui.Get<ListView>("pmUserList");
                     Assert.True(ui.Pump(() => Has(pmUsers, bob)));
                     Assert.Contains("PM FROM " + bob + ": psst", ui.Get<RichTextBox>("pmChatAreaBox").Text);
+                    other.SendMessage(me, "still there?");
+                    Assert.True(ui.Pump(() => ui.Get<RichTextBox>("pmChatAreaBox").Text.Contains("still there?")));
+                    Assert.Single(pmUsers.Items.Cast<ListViewItem>(), i => i.Text == bob);
                     pmUsers.Items[0].Selected = true;
                     Assert.Equal(bob, ui.Get<TextBox>("pmNickBox").Text);
                     ui.Enter("pmTextBox", "back at you", "pmTextBox_KeyPress");
@@ -212,10 +220,11 @@ namespace BraneRen.Tests
                 ListView users = ui.Get<ListView>("userList2");
                 Assert.True(ui.Pump(() => Has(users, "@" + me)));
 
-                // Refresh Users asks for every joined tab's NAMES again.
+                // Refresh Users asks for every joined tab's NAMES again, named with or without "#".
                 users.Items.Clear();
+                ui.Get<ListView>("userList1").Items.Clear();
                 ui.Menu("refreshUsersToolStripMenuItem");
-                Assert.True(ui.Pump(() => Has(users, "@" + me)));
+                Assert.True(ui.Pump(() => Has(users, "@" + me) && Has(ui.Get<ListView>("userList1"), "@" + me)));
                 ui.Menu("leaveChannelToolStripMenuItem");
                 Assert.True(ui.Pump(() => ui.Get<RichTextBox>("infoTextArea").Text.Contains("ALERT : USER LEFT " + me + " #second")));
                 ui.Enter("msgBox2", "nobody", "msgBox2_KeyPress");
@@ -268,8 +277,12 @@ namespace BraneRen.Tests
                 List<string> seen = new List<string>();
                 Connect(ui, me, "#notice");
                 IrcClient other = Other(ui, Nick("amy"), "#notice", seen);
+                RichTextBox console = ui.Get<RichTextBox>("infoTextArea");
+                // A server line and the notice after it each stand on a line of their own.
+                ui.Enter("serverTextBox", "version", "serverTextBox_KeyPress");
+                Assert.True(ui.Pump(() => console.Text.Contains(" 351 " + me)));
                 other.SendServer("NOTICE " + me + " :mind the gap");
-                Assert.True(ui.Pump(() => ui.Get<RichTextBox>("infoTextArea").Text.Contains("NOTICE FROM " + other.Nick + ": mind the gap")));
+                Assert.True(ui.Pump(() => console.Lines.Contains("NOTICE FROM " + other.Nick + ": mind the gap ")));
                 other.Disconnect();
 
                 // The server closes the link after QUIT: the client reports it and the window disconnects.
@@ -277,6 +290,48 @@ namespace BraneRen.Tests
                 Assert.True(ui.Pump(() => ui.Get<Button>("conBtn").Text == "C o n n e c t"));
                 Assert.True(ui.Pump(() => ui.Messages.Any(m => m.StartsWith("ERROR ALERT"))));
                 Assert.False(ui.Get<IrcClient>("client").Connected);
+            });
+        }
+
+        [Fact]
+        public void AServerThatDropsTheRegistrationIsReportedAndConnectingAgainWorks()
+        {
+            Ui.Run(ui =>
+            {
+                // Under the program an exception on the reading thread ends the process; the test
+                // host only reports it.
+                List<object> crashes = new List<object>();
+                UnhandledExceptionEventHandler crashed = (s, e) => crashes.Add(e.ExceptionObject);
+                AppDomain.CurrentDomain.UnhandledException += crashed;
+                TcpListener full = new TcpListener(IPAddress.Loopback, 0);
+                full.Start();
+                // Holding the client's lock keeps its registration back until the server has hung up.
+                object sendLock = typeof(IrcClient).GetField("sendLock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ui.Get<IrcClient>("client"));
+                Monitor.Enter(sendLock);
+                try
+                {
+                    ui.Menu("connectToolStripMenuItem");
+                    ui.Get<TextBox>("serverBox").Text = "127.0.0.1";
+                    ui.Get<TextBox>("portBox").Text = ((IPEndPoint)full.LocalEndpoint).Port.ToString();
+                    ui.Enter("nickBox", Nick("full"), "nickBox_KeyPress");
+                    using (TcpClient peer = full.AcceptTcpClient())
+                    {
+                        byte[] refusal = Encoding.ASCII.GetBytes("ERROR :Connection refused, too many connections from your IP address\r\n");
+                        peer.GetStream().Write(refusal, 0, refusal.Length);
+                    }
+                    Thread.Sleep(200);
+                }
+                finally
+                {
+                    Monitor.Exit(sendLock);
+                    full.Stop();
+                }
+                Assert.True(ui.Pump(() => ui.Messages.Any(m => m.StartsWith("ERROR ALERT"))));
+                ui.Pump(() => false, 200);
+                AppDomain.CurrentDomain.UnhandledException -= crashed;
+                Assert.Empty(crashes);
+                Assert.Equal("C o n n e c t", ui.Get<Button>("conBtn").Text);
+                Connect(ui, Nick("again"), "#again");
             });
         }
 

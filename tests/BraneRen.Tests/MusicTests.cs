@@ -71,8 +71,16 @@ namespace BraneRen.Tests
                 AddFiles(ui, Track("Second Tone"), Assembly.GetExecutingAssembly().Location, Track("First Tone"));
                 Assert.Equal(new[] { "Second Tone 00:00:04", "First Tone 00:00:03" }, Rows(ui).Skip(2).Select(r => r.Substring(2)));
 
+                // Clearing forgets the row that played: a shorter new list still plays.
+                ListView list = ui.Get<ListView>("musicList");
+                list.Items[3].Selected = true;
+                ui.Call("musicList_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 ui.Menu("clearPlaylistToolStripMenuItem");
-                Assert.Empty(ui.Get<ListView>("musicList").Items);
+                Assert.Empty(list.Items);
+                AddFiles(ui, Track("Second Tone"));
+                list.Items[0].Selected = true;
+                ui.Call("musicList_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal("Second Tone", Text(ui, "nowPlayingText"));
             });
         }
 
@@ -189,6 +197,14 @@ namespace BraneRen.Tests
                 float[] before = { volume.MasterVolumeLevelScalar, volume.Channels[0].VolumeLevelScalar, volume.Channels[1].VolumeLevelScalar };
                 try
                 {
+                    // Readings are whole percents, however many digits the level prints with.
+                    volume.MasterVolumeLevelScalar = 0.54f;
+                    Assert.Equal("56%", auds.PCVolumeUp(devices));
+                    auds.PCVolumeUp(devices);
+                    Assert.Equal("56%", auds.PCVolumeDown(devices));
+                    volume.MasterVolumeLevelScalar = 0.333f;
+                    Assert.Equal("33%", auds.CurrentSysVol(devices));
+
                     volume.MasterVolumeLevelScalar = 1f;
                     Assert.Equal("100%", auds.PCVolumeUp(devices));
                     Assert.Equal("98%", auds.PCVolumeDown(devices));

@@ -63,6 +63,8 @@ namespace BraneRen.Tests
                 TextBox port = ui.Get<TextBox>("portServListTextBox");
                 GroupBox panel = ui.Get<GroupBox>("serListPanel");
                 Assert.True(panel.Visible);
+                // The list is drawn over the Connect panel that opened it.
+                Assert.True(ui.Form.Controls.GetChildIndex(panel) < ui.Form.Controls.GetChildIndex(ui.Get<GroupBox>("conPanel")));
                 Assert.Equal(new[] { "127.0.0.1 - 6667" }, list.Items.Cast<string>());
 
                 host.Text = "irc.example.org";
@@ -70,7 +72,7 @@ namespace BraneRen.Tests
                 ui.Click("addSerBtn");
                 Assert.Equal("Server List Was modified = True", Said(ui));
                 Assert.Equal("127.0.0.1 - 6667," + Environment.NewLine + "irc.example.org - 6669", File.ReadAllText(Servers));
-                Assert.Equal(2, list.Items.Count);
+                Assert.Equal(new[] { "127.0.0.1 - 6667", "irc.example.org - 6669" }, list.Items.Cast<string>());
 
                 list.SelectedIndex = 1;
                 Assert.Equal("irc.example.org", host.Text.Trim());
@@ -92,7 +94,7 @@ namespace BraneRen.Tests
                 ui.Click("editSerBtn");
                 Assert.Equal("Server List Was Updated =True", Said(ui));
                 Assert.Equal("127.0.0.1 - 6667," + Environment.NewLine + "irc.changed.org - 7000", File.ReadAllText(Servers));
-                Assert.Equal(new[] { "127.0.0.1 - 6667", "irc.changed.org - 7000" }, list.Items.Cast<string>().Select(i => i.Trim()));
+                Assert.Equal(new[] { "127.0.0.1 - 6667", "irc.changed.org - 7000" }, list.Items.Cast<string>());
             });
         }
 
@@ -122,7 +124,7 @@ namespace BraneRen.Tests
         }
 
         [Fact]
-        public void AnEmptyServerFileShowsTheBuiltInList()
+        public void AnEmptyServerFileShowsTheBuiltInListAndAddStartsIt()
         {
             WithServers("", ui =>
             {
@@ -130,6 +132,13 @@ namespace BraneRen.Tests
                 Assert.Equal(16, items.Length);
                 Assert.Equal("irc.quakenet.org - 6667", items[0]);
                 Assert.Equal("irc.cyberarmy.net - 6667", items[15]);
+
+                // The new entry is the file's first: no separator goes before it.
+                ui.Get<TextBox>("servListTextBox").Text = "irc.new.example";
+                ui.Get<TextBox>("portServListTextBox").Text = "6680";
+                ui.Click("addSerBtn");
+                Assert.Equal("irc.new.example - 6680", File.ReadAllText(Servers));
+                Assert.Equal(new[] { "irc.new.example - 6680" }, ui.Get<ListBox>("listBox1").Items.Cast<string>());
             });
         }
 
