@@ -288,6 +288,7 @@ namespace BraneRen.Settings_Classes
                     try
                     {
                         mp3FileReader.Flush();
+                        mp3FileReader.Dispose();
                     }
                     catch{}
                     mp3FileReader = null;
@@ -297,22 +298,25 @@ namespace BraneRen.Settings_Classes
             GC.Collect();
         }
 
-        public string playFile(DirectSoundOut outputDevice, MediaFoundationReader mp3FileReader, VolumeWaveProvider16 VolWaveProv, TimeSpan duration, Timer timerTrackMonitor, Guid deviceGuid)
+        public string playFile(ref DirectSoundOut outputDevice, ref MediaFoundationReader mp3FileReader, ref VolumeWaveProvider16 VolWaveProv, ref TimeSpan duration, Timer timerTrackMonitor, Guid deviceGuid)
         {
             string ReturendData = "";
             try
             {
                 OpenFileDialog openFileDialog = new OpenFileDialog();
 
-                openFileDialog.Filter = "(mp3,wav,mp4,mov,wmv,m4a,mpg)|*.mp3;*.wav;*.mp4;*.mov;*.wmv;*.m4a*;.mpg|all files|*.*";
+                openFileDialog.Filter = "(mp3,wav,mp4,mov,wmv,m4a,mpg)|*.mp3;*.wav;*.mp4;*.mov;*.wmv;*.m4a*;*.mpg|all files|*.*";
 
+                // The caller's device and reader are released either way; a cancelled dialog plays
+                // nothing.
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-
+                    this.DisposeMusic(outputDevice, mp3FileReader);
                 }
                 else
                 {
                     this.DisposeMusic(outputDevice, mp3FileReader);
+                    return ReturendData;
                 }
 
                 // The second argument is the DirectSound latency in milliseconds.
@@ -321,9 +325,9 @@ namespace BraneRen.Settings_Classes
                 VolWaveProv = new VolumeWaveProvider16(mp3FileReader);
                 duration = mp3FileReader.TotalTime;
 
-                // Minutes and seconds are not zero-padded, so 3:07 reads "3 : 7". The file name is
-                // appended after a '$' separator.
-                ReturendData = duration.Minutes + " : " + duration.Seconds;
+                // Whole total minutes and seconds, not zero-padded, so 3:07 reads "3 : 7". The file
+                // name is appended after a '$' separator.
+                ReturendData = (int)duration.TotalMinutes + " : " + duration.Seconds;
 
 
                 timerTrackMonitor.Enabled = true;
@@ -502,8 +506,7 @@ namespace BraneRen.Settings_Classes
 
             VolWaveProv.Volume = VolWaveProv.Volume;
 
-            // At 1.0 or above the volume is left unchanged, and "0.0" is returned, the same as at
-            // the lower limit.
+            // At 1.0 or above the volume is left unchanged, and that volume is returned.
             if (VolWaveProv.Volume < 1.0)
             {
                 VolWaveProv.Volume = VolWaveProv.Volume + 0.1f;
@@ -511,7 +514,7 @@ namespace BraneRen.Settings_Classes
             }
             else
             {
-                variableReturned = "0.0";
+                variableReturned = VolWaveProv.Volume.ToString();
             }
 
             return variableReturned;
@@ -563,9 +566,8 @@ namespace BraneRen.Settings_Classes
         {
             string TrackTime = mp3FileReader.CurrentTime.Minutes + ":" + mp3FileReader.CurrentTime.Seconds;
 
-            // Convert.ToInt32 rounds TotalMinutes to the nearest whole number before the seconds
-            // are added, so at 2:45 this gives 3 + 45 = 48. The result string reads "2:45,48".
-            int TrackTimeMilliseconds = Convert.ToInt32(mp3FileReader.CurrentTime.TotalMinutes) + mp3FileReader.CurrentTime.Seconds;
+            // The elapsed time in whole milliseconds: at 2:45 the result string reads "2:45,165000".
+            int TrackTimeMilliseconds = Convert.ToInt32(mp3FileReader.CurrentTime.TotalMilliseconds);
 
             TrackTime = TrackTime + "," + TrackTimeMilliseconds;
 
@@ -806,7 +808,6 @@ namespace BraneRen.Tool_Functions
             }
             // The old channel's user list is cleared once the join has been sent.
             userlistName.Clear();
-            client.JoinChannel(channelJoinTextBox.Text);
             timername.Enabled = false;
         }
 

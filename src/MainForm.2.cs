@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Media;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.IO;
 
@@ -289,15 +290,15 @@ namespace BraneRen
         }
 
         /// <summary>
-        /// Entries are split on "-" into host and port, with the port's spaces removed. "irc.net -
-        /// 6667" gives host "irc.net " (trailing space kept) and port "6667".
+        /// Entries are split on the last "-" into host and port, with the port's spaces removed.
+        /// "irc.net - 6667" gives host "irc.net " (trailing space kept) and port "6667".
         /// </summary>
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (listBox1.SelectedIndex > -1)
             {
                 string value = listBox1.SelectedItem.ToString();
-                String[] serlist = value.Trim().Split('-').ToArray();
+                String[] serlist = Regex.Split(value.Trim(), "-(?=[^-]*$)");
                 servListTextBox.Text = serlist[0];
                 // An entry with no "-" makes serlist one element long, and this index throws.
                 portServListTextBox.Text = serlist[1].Replace(" ", "");
@@ -309,7 +310,7 @@ namespace BraneRen
             if (listBox1.SelectedIndex > -1)
             {
                 string value = listBox1.SelectedItem.ToString();
-                String[] serlist = value.Trim().Split('-').ToArray();
+                String[] serlist = Regex.Split(value.Trim(), "-(?=[^-]*$)");
                 serverBox.Text = serlist[0];
                 portBox.Text = serlist[1].Replace(" ", "");
                 serListPanel.Visible = false;
@@ -321,7 +322,7 @@ namespace BraneRen
             if (listBox1.SelectedIndex > -1)
             {
                 string value = listBox1.SelectedItem.ToString();
-                String[] serlist = value.Trim().Split('-').ToArray();
+                String[] serlist = Regex.Split(value.Trim(), "-(?=[^-]*$)");
                 // The new values come from the edit boxes, and the entry to replace is identified
                 // by the selected item's unmodified host and port pieces.
                 bool result = settingsMethod.UpdateServerSelected(servListTextBox.Text, portServListTextBox.Text, serlist[0], serlist[1]);
@@ -521,7 +522,7 @@ namespace BraneRen
                             client.SendServer("list >5,<251"); // default catch, if user just sends List
                             serverTextBox.Text = "";  // default catch, if user just sends List, so user doesnt have to do it himself
                         }
-                        else if (sendCommand.ToLower().StartsWith("list") && sendCommand.Length > 4 && !sendCommand.Contains("#"))
+                        else if (sendCommand.ToLower().StartsWith("list") && sendCommand.Length > 4 && !sendCommand.Contains("#") && !sendCommand.Contains(">") && !sendCommand.Contains("<"))
                         {
                             MessageBox.Show("You can't list every channel as there are too many to call. Please specify a filter eg: list >5,<250");
                         }

@@ -96,6 +96,7 @@ namespace BraneRen
             if (chck == true)
             {
                 youtubeBrowser.Navigate(e.LinkText);
+                youtubeBrowser.Visible = true;
             }
             else
             {
@@ -130,6 +131,7 @@ namespace BraneRen
             if (chck == true)
             {
                 youtubeBrowser.Navigate(e.LinkText);
+                youtubeBrowser.Visible = true;
             }
             else
             {
@@ -164,6 +166,7 @@ namespace BraneRen
             if (chck == true)
             {
                 youtubeBrowser.Navigate(e.LinkText);
+                youtubeBrowser.Visible = true;
             }
             else
             {
@@ -198,6 +201,7 @@ namespace BraneRen
             if (chck == true)
             {
                 youtubeBrowser.Navigate(e.LinkText);
+                youtubeBrowser.Visible = true;
             }
             else
             {
@@ -232,6 +236,7 @@ namespace BraneRen
             if (chck == true)
             {
                 youtubeBrowser.Navigate(e.LinkText);
+                youtubeBrowser.Visible = true;
             }
             else
             {
@@ -266,6 +271,7 @@ namespace BraneRen
             if (chck == true)
             {
                 youtubeBrowser.Navigate(e.LinkText);
+                youtubeBrowser.Visible = true;
             }
             else
             {
@@ -300,6 +306,7 @@ namespace BraneRen
             if (chck == true)
             {
                 youtubeBrowser.Navigate(e.LinkText);
+                youtubeBrowser.Visible = true;
             }
             else
             {
@@ -354,8 +361,8 @@ namespace BraneRen
 
                     }
 
-                    // The query text is appended to the search URL as typed.
-                    youtubeBrowser.Navigate("https://www.youtube.com/results?search_query=" + youtubeSearchBox.Text);
+                    // The query text is appended to the search URL, escaped.
+                    youtubeBrowser.Navigate("https://www.youtube.com/results?search_query=" + Uri.EscapeDataString(youtubeSearchBox.Text));
 
 
                 }
@@ -370,7 +377,7 @@ namespace BraneRen
         {
 
             // Copies the address of the page the built-in browser is showing.
-            if (!string.IsNullOrWhiteSpace(youtubeBrowser.Url.AbsoluteUri))
+            if (youtubeBrowser.Url != null && !string.IsNullOrWhiteSpace(youtubeBrowser.Url.AbsoluteUri))
             {
                 Clipboard.SetText(youtubeBrowser.Url.AbsoluteUri);
             }
@@ -423,7 +430,7 @@ namespace BraneRen
                                 serverTextBox.Text = "";
 
                             }
-                            else if (check.ToLower().StartsWith("list") && check.Length > 4 && !check.Contains("#"))
+                            else if (check.ToLower().StartsWith("list") && check.Length > 4 && !check.Contains("#") && !check.Contains(">") && !check.Contains("<"))
                             {
 
                                 MessageBox.Show("You can't list every channel as there are too many to call. Please specify a filter eg: list >5,<250");
@@ -947,6 +954,8 @@ namespace BraneRen
         private void stopBtn_Click(object sender, EventArgs e)
         {
             AudioTimer.Enabled = false;
+            trackTimer.Enabled = false;
+            paused = false;
 
             auds.DisposeMusic(output, reader);
 
@@ -994,7 +1003,7 @@ namespace BraneRen
 
                 duration = reader.TotalTime;
 
-                string minutess = duration.Minutes.ToString();
+                string minutess = Convert.ToInt32(Math.Floor(duration.TotalMinutes)).ToString();
                 string seconds = duration.Seconds.ToString();
 
                 if(minutess.ToString().Length < 2)
@@ -1009,15 +1018,14 @@ namespace BraneRen
 
                 trackTimeAndNamer = minutess + ":" + seconds;
 
-                // Slider range in whole seconds. For example, 3:25 gives 205. Only Minutes and
-                // Seconds are used, so any hours part of the duration is not counted here.
-                int totalRanger = Convert.ToInt32(duration.Minutes) * 60 + duration.Seconds;
+                // Slider range in whole seconds. For example, 3:25 gives 205, and 1:10:05 gives 4205.
+                int totalRanger = Convert.ToInt32(Math.Floor(duration.TotalMinutes)) * 60 + duration.Seconds;
 
                 mediaSlider1.Maximum = (totalRanger);
 
 
-                // Time and song name are joined with '$' and split again below. A name containing
-                // '$' only shows the part before it.
+                // Time and song name are joined with '$' and split again below at the first '$'
+                // only, so a name containing '$' shows whole.
                 trackTimeAndNamer += "$" + trackItem.SubItems[2].Text;
 
                 // Init must run before Play, and volWaveSet runs between them so the first audible
@@ -1046,7 +1054,7 @@ namespace BraneRen
                 AudioTimer.Enabled = true;
 
                 string[] splits;
-                splits = trackTimeAndNamer.Split('$').ToArray();
+                splits = trackTimeAndNamer.Split(new[] { '$' }, 2).ToArray();
 
                 timeLab.Text = splits[0];
 
@@ -1077,8 +1085,8 @@ namespace BraneRen
 
 
 
-                // splits[0] holds the elapsed time as "m:s" (or "h:m" once hourYes is set). Only
-                // the part before the first comma is used.
+                // splits[0] holds the elapsed time as "m:s", the minutes counted past the hour
+                // once hourYes is set. Only the part before the first comma is used.
                 string[] getMin = splits[0].Split(':').ToArray();
 
                 int total = 0;
@@ -1091,8 +1099,8 @@ namespace BraneRen
                     int hours = Convert.ToInt32(getMin[0]) + 60;
                     if (hours > 59)
                     {
-                        getRealTime = hours + ":" + getMin[1];
-                        total = hours * 60 + Convert.ToInt32(getMin[0]) * 60 + Convert.ToInt32(getMin[1]);
+                        getRealTime = hours + ":" + getMin[1].PadLeft(2, '0');
+                        total = hours * 60 + Convert.ToInt32(getMin[1]);
                     }
 
 
@@ -1262,9 +1270,8 @@ namespace BraneRen
 
                     duration = reader.TotalTime;
 
-                    // TotalMinutes is rounded to the nearest integer, not truncated, before
-                    // padding.
-                    string minutes = Convert.ToInt32(duration.TotalMinutes).ToString();
+                    // The whole total minutes, so 10:45 stays "10" and 1:05:09 gives "65".
+                    string minutes = Convert.ToInt32(Math.Floor(duration.TotalMinutes)).ToString();
                     string seconds = duration.Seconds.ToString();
 
                     if (minutes.ToString().Length < 2)
@@ -1316,7 +1323,7 @@ namespace BraneRen
                     
 
 
-                    splits = trackTimeAndNamer.Split('$').ToArray();
+                    splits = trackTimeAndNamer.Split(new[] { '$' }, 2).ToArray();
 
                     timeLab.Text = splits[0];
 

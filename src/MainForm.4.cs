@@ -82,8 +82,8 @@ namespace BraneRen
                     int dur = Convert.ToInt32(this.duration.TotalSeconds);
                     this.mediaSlider1.Maximum = dur;
 
-                    // The time and title are joined with '$' and split again below. A title
-                    // containing '$' would show only the part before it.
+                    // The time and title are joined with '$' and split again below at the first '$'
+                    // only, so a title containing '$' shows whole.
                     timeToEnd += "$" + itm.SubItems[2].Text;
 
                     // Init must come before Play, and it takes the volume wrapper rather than the
@@ -116,7 +116,7 @@ namespace BraneRen
                     // relative to the playing row.
                     this.currentIndex = itm2.Index + 1;
 
-                    string[] display = timeToEnd.Split('$').ToArray();
+                    string[] display = timeToEnd.Split(new[] { '$' }, 2).ToArray();
 
                     this.timeLab.Text = display[0];
                     this.nowPlayingText.Text = display[1];
@@ -207,7 +207,7 @@ namespace BraneRen
 
                     this.currentIndex = itm2.Index + 1;
 
-                    string[] display = timeToEnd.Split('$').ToArray();
+                    string[] display = timeToEnd.Split(new[] { '$' }, 2).ToArray();
 
                     this.timeLab.Text = display[0];
                     this.nowPlayingText.Text = display[1];
@@ -452,10 +452,6 @@ namespace BraneRen
 
         private void waveVolSlider_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Right)
-            {
-                MessageBox.Show("Holla");
-            }
         }
 
         protected override void Dispose(bool disposing)

@@ -25,67 +25,66 @@ namespace BraneRen
             {
                 // Only the text is assigned inside the loop and no item is added or removed, so
                 // changing items during the foreach does not disturb the enumeration.
-                if (ft.Text == e.Old)
+                if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
                     int old = ft.Index;
                     // Only the display text changes; the item's Name key is left as it was, so a
                     // ContainsKey lookup by the new nick will not find this item. The match is
-                    // exact and case-sensitive, so an entry shown as "@old" or "+old" keeps its
-                    // prefix and is not renamed.
-                    userList1.Items[old].Text = e.New;
+                    // case-sensitive, and an entry shown as "@old" or "+old" keeps its prefix.
+                    userList1.Items[old].Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
             foreach (ListViewItem ft in userList2.Items)
             {
-                if (ft.Text == e.Old)
+                if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
                     int old = ft.Index;
-                    userList2.Items[old].Text = e.New;
+                    userList2.Items[old].Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
             foreach (ListViewItem ft in userList3.Items)
             {
-                if (ft.Text == e.Old)
+                if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
                     int old = ft.Index;
-                    userList3.Items[old].Text = e.New;
+                    userList3.Items[old].Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
             foreach (ListViewItem ft in userList4.Items)
             {
-                if (ft.Text == e.Old)
+                if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
                     int old = ft.Index;
-                    userList4.Items[old].Text = e.New;
+                    userList4.Items[old].Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
             foreach (ListViewItem ft in userList5.Items)
             {
-                if (ft.Text == e.Old)
+                if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
                     int old = ft.Index;
-                    userList5.Items[old].Text = e.New;
+                    userList5.Items[old].Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
             foreach (ListViewItem ft in userList6.Items)
             {
-                if (ft.Text == e.Old)
+                if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
                     int old = ft.Index;
-                    userList6.Items[old].Text = e.New;
+                    userList6.Items[old].Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
             foreach (ListViewItem ft in userList7.Items)
             {
-                if (ft.Text == e.Old)
+                if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
                     int old = ft.Index;
-                    userList7.Items[old].Text = e.New;
+                    userList7.Items[old].Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
         }

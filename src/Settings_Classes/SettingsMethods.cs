@@ -6,6 +6,7 @@ using System.Linq;
 using BraneRen.Settings_Classes;
 using System.Windows.Forms;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Net;
 
 namespace BraneRen.Settings_Classes
@@ -82,9 +83,9 @@ namespace BraneRen.Settings_Classes
             {
                 foreach (string txtResult in txtServers)
                 {
-                    // The spaces around the dash are kept: "irc.dal.net - 6667" gives "irc.dal.net
-                    // " and " 6667".
-                    string[] serverAndPort = txtResult.Trim().Split('-').ToArray();
+                    // Split on the last dash, so a host may hold dashes. The spaces around it are
+                    // kept: "irc.dal.net - 6667" gives "irc.dal.net " and " 6667".
+                    string[] serverAndPort = Regex.Split(txtResult.Trim(), "-(?=[^-]*$)");
 
                     ServerDetail serverDetail = new ServerDetail();
                     serverDetail.serverUrl = serverAndPort[0];

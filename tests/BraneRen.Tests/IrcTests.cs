@@ -162,6 +162,10 @@ namespace BraneRen.Tests
                     // Nick changes and parts update the list.
                     other.SendServer("NICK " + bob + "x");
                     Assert.True(ui.Pump(() => Has(users, bob + "x")));
+                    // An operator keeps the "@"; no NAMES refresh comes in between.
+                    ui.Get<System.Windows.Forms.Timer>("RefreshUsersTimer").Stop();
+                    ui.Get<IrcClient>("client").SendServer("NICK " + me + "x");
+                    Assert.True(ui.Pump(() => Has(users, "@" + me + "x") && !Has(users, "@" + me), 2000));
                     other.PartChannel("#talk");
                     Assert.True(ui.Pump(() => !Has(users, bob + "x")));
                     Assert.Contains("ALERT : USER LEFT " + bob + "x #talk", ui.Get<RichTextBox>("infoTextArea").Text);
@@ -253,8 +257,13 @@ namespace BraneRen.Tests
                 ui.Click("serverBtn");
                 Assert.Contains("CMD : list", console.Text);
                 Assert.True(ui.Pump(() => console.Text.Contains(" 323 " + me)));
+                // A list with a user-count filter goes to the server as typed.
+                ui.Get<TextBox>("serverTextBox").Text = "list >5,<250";
+                ui.Click("serverBtn");
+                Assert.Contains("CMD : list >5,<250", console.Text);
+                Assert.Single(ui.Messages);
 
-                foreach (string refused in new[] { "join #x", "part #x", "nick other", "list >1", "" })
+                foreach (string refused in new[] { "join #x", "part #x", "nick other", "list *", "" })
                 {
                     ui.Enter("serverTextBox", refused, "serverTextBox_KeyPress");
                 }

@@ -116,6 +116,8 @@ namespace BraneRen.Tests
                 Assert.Equal(0.001f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
                 Scroll(ui, "waveVolSlider", 30);
                 Assert.Equal(0.3f, ui.Get<VolumeWaveProvider16>("pcm").Volume);
+                ui.Call("waveVolSlider_KeyDown", ui.Get<HScrollBar>("waveVolSlider"), new KeyEventArgs(Keys.Right));
+                Assert.Empty(ui.Messages);
 
                 // Resumed, the track plays to its end and the next one starts by itself.
                 ui.Click("button22");
@@ -129,6 +131,14 @@ namespace BraneRen.Tests
                 ui.Pump(() => false, 600);
                 Assert.Equal(held, reader.Position);
                 Assert.False(ui.Get<PictureBox>("pictureBox3").Visible);
+
+                // Stopped while paused, play starts the selected track anew.
+                ui.Click("playMusicBtn");
+                ui.Click("button22");
+                ui.Click("stopBtn");
+                ui.Click("playMusicBtn");
+                Assert.NotSame(reader, ui.Get<MediaFoundationReader>("reader"));
+                Assert.True(ui.Pump(() => Text(ui, "trackLength") == "00:01", 2000));
             });
         }
 
@@ -157,6 +167,50 @@ namespace BraneRen.Tests
                 Assert.True(ui.Pump(() => reader.Position > held, 1000));
                 Assert.Equal("First Tone", Text(ui, "nowPlayingText"));
             });
+        }
+
+        [Fact]
+        public void TracksPastTheHourShowWholeMinutesAndKeepTheSliderInRange()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Long Tone.wav");
+            using (WaveFileWriter writer = new WaveFileWriter(file, new WaveFormat(1000, 8, 1)))
+            {
+                // 1:11:40 of silence.
+                writer.Write(new byte[4300 * 1000], 0, 4300 * 1000);
+            }
+            try
+            {
+                Ui.Run(ui =>
+                {
+                    AddFiles(ui, file);
+                    ListView list = ui.Get<ListView>("musicList");
+                    HScrollBar slider = ui.Get<HScrollBar>("mediaSlider1");
+                    list.Items[0].Selected = true;
+                    ui.Call("musicList_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                    Assert.Equal("71:40", Text(ui, "timeLab"));
+
+                    // Past the hour, the elapsed minutes count on from 60.
+                    ui.Click("button22");
+                    MediaFoundationReader reader = ui.Get<MediaFoundationReader>("reader");
+                    reader.Position = 4205L * reader.WaveFormat.AverageBytesPerSecond;
+                    MainForm.hourYes = "yes";
+                    ui.Call("trackTimer_Tick", null, EventArgs.Empty);
+                    Assert.Equal("70:05", Text(ui, "trackLength"));
+                    Assert.Equal(4205, slider.Value);
+
+                    // The same track reached by moving on to the next one.
+                    ui.Click("button22");
+                    ui.Menu("clearPlaylistToolStripMenuItem");
+                    AddFiles(ui, file);
+                    ui.Call("autoNextTrackPlay");
+                    Assert.Equal("71:40", Text(ui, "timeLab"));
+                    Assert.Equal(4300, slider.Maximum);
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
@@ -242,7 +296,7 @@ namespace BraneRen.Tests
             using (MediaFoundationReader reader = new MediaFoundationReader(Track("First Tone")))
             {
                 VolumeWaveProvider16 pcm = new VolumeWaveProvider16(reader);
-                Assert.Equal("0.0", auds.WaveVolumeUp(pcm));
+                Assert.Equal(1f.ToString(), auds.WaveVolumeUp(pcm));
                 Assert.Equal(1f, pcm.Volume);
                 Assert.Equal(0.9f.ToString(), auds.WaveVolumeDown(pcm));
                 for (int i = 0; i < 12; i++)
@@ -279,7 +333,7 @@ namespace BraneRen.Tests
                 reader.Position = second;
                 auds.audioSeekForward(reader, 1);
                 Assert.Equal(2 * second, reader.Position);
-                Assert.Equal("0:2,2", auds.trackTimeSofar(reader));
+                Assert.Equal("0:2,2000", auds.trackTimeSofar(reader));
                 auds.audioSeekBack(reader, 1);
                 Assert.Equal(second, reader.Position);
             });
@@ -292,14 +346,30 @@ namespace BraneRen.Tests
             {
                 AudioHelper auds = new AudioHelper();
                 Timer monitor = new Timer();
+                // DirectSoundOut is also a type of NAudio.Core here, so the call goes through
+                // reflection; its ref arguments come back in the array.
+                object[] args = { null, null, null, TimeSpan.Zero, monitor, ui.Get<Guid>("idHere") };
+                Func<string> play = () => (string)typeof(AudioHelper).GetMethod("playFile").Invoke(auds, args);
+                Func<object, PlaybackState> state = o => (PlaybackState)o.GetType().GetProperty("PlaybackState").GetValue(o);
                 ui.Chosen = Track("First Tone");
-                Assert.Equal("0 : 3$First Tone.mp3", auds.playFile(null, null, null, TimeSpan.Zero, monitor, ui.Get<Guid>("idHere")));
+                Assert.Equal("0 : 3$First Tone.mp3", play());
                 Assert.True(monitor.Enabled);
                 monitor.Dispose();
                 Assert.Empty(ui.Messages);
+                // The caller holds what plays, and a second file releases the first.
+                object first = args[0];
+                Assert.Equal(PlaybackState.Playing, state(first));
+                Assert.Equal(3, (int)((TimeSpan)args[3]).TotalSeconds);
+                ui.Chosen = Track("Second Tone");
+                Assert.Equal("0 : 4$Second Tone.mp3", play());
+                Assert.Equal(PlaybackState.Stopped, state(first));
+                Assert.Equal(PlaybackState.Playing, state(args[0]));
 
+                // Cancelled, the dialog releases what played and plays nothing.
                 ui.Chosen = null;
-                Assert.Equal("", auds.playFile(null, null, null, TimeSpan.Zero, new Timer(), ui.Get<Guid>("idHere")));
+                Assert.Equal("", play());
+                Assert.Empty(ui.Messages);
+                Assert.Equal(PlaybackState.Stopped, state(args[0]));
             });
         }
 

@@ -67,18 +67,19 @@ namespace BraneRen.Tests
                 Assert.True(ui.Form.Controls.GetChildIndex(panel) < ui.Form.Controls.GetChildIndex(ui.Get<GroupBox>("conPanel")));
                 Assert.Equal(new[] { "127.0.0.1 - 6667" }, list.Items.Cast<string>());
 
-                host.Text = "irc.example.org";
+                // A host name may hold dashes.
+                host.Text = "irc.ex-ample.org";
                 port.Text = "6669";
                 ui.Click("addSerBtn");
                 Assert.Equal("Server List Was modified = True", Said(ui));
-                Assert.Equal("127.0.0.1 - 6667," + Environment.NewLine + "irc.example.org - 6669", File.ReadAllText(Servers));
-                Assert.Equal(new[] { "127.0.0.1 - 6667", "irc.example.org - 6669" }, list.Items.Cast<string>());
+                Assert.Equal("127.0.0.1 - 6667," + Environment.NewLine + "irc.ex-ample.org - 6669", File.ReadAllText(Servers));
+                Assert.Equal(new[] { "127.0.0.1 - 6667", "irc.ex-ample.org - 6669" }, list.Items.Cast<string>());
 
                 list.SelectedIndex = 1;
-                Assert.Equal("irc.example.org", host.Text.Trim());
+                Assert.Equal("irc.ex-ample.org", host.Text.Trim());
                 Assert.Equal("6669", port.Text);
                 ui.Click("selServBtn");
-                Assert.Equal("irc.example.org", ui.Get<TextBox>("serverBox").Text.Trim());
+                Assert.Equal("irc.ex-ample.org", ui.Get<TextBox>("serverBox").Text.Trim());
                 Assert.Equal("6669", ui.Get<TextBox>("portBox").Text);
                 Assert.False(panel.Visible);
 

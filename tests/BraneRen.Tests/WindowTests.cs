@@ -91,6 +91,8 @@ namespace BraneRen.Tests
             {
                 WebBrowser browser = ui.Get<WebBrowser>("youtubeBrowser");
                 browser.Visible = false;
+                // Copying before any page has loaded does nothing.
+                ui.Click("button10");
                 ui.Enter("youtubeSearchBox", "  ", "youtubeSearchBox_KeyPress");
                 Assert.False(browser.Visible);
                 ui.Enter("youtubeSearchBox", "cats", "youtubeSearchBox_KeyPress");

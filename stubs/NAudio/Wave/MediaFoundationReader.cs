@@ -20,6 +20,7 @@ namespace NAudio.Wave
         private readonly WaveFormat waveFormat;
         private readonly long length;
         private long position;
+        private bool disposed;
         private float[] samples = new float[0];
 
         public MediaFoundationReader(string file)
@@ -91,7 +92,11 @@ namespace NAudio.Wave
                 lock (readLock)
                 {
                     long frame = Math.Max(0, Math.Min(value, length)) / waveFormat.BlockAlign;
-                    if (mpegFile != null)
+                    if (disposed)
+                    {
+                        // A closed reader only keeps the position, as a caller may still seek it.
+                    }
+                    else if (mpegFile != null)
                     {
                         // NLayer seeks to the start of an MPEG frame, so the samples before the
                         // wanted one are decoded and dropped.
@@ -143,6 +148,7 @@ namespace NAudio.Wave
         {
             if (disposing)
             {
+                disposed = true;
                 if (mpegFile != null)
                 {
                     mpegFile.Dispose();
