@@ -62,7 +62,7 @@ namespace BraneRen
         /// </summary>
         private void disconnectToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            joinChannelBtn4.Enabled = false;
+            tabControl1.Enabled = false;
 
             ChatPanel.Enabled = false;
             infoTextArea.Text = "";
@@ -86,7 +86,7 @@ namespace BraneRen
             // Store the colour first and then invalidate, so the next DrawItem pass paints this
             // tab with it.
             TabColors[page] = color;
-            joinChannelBtn4.Invalidate();
+            tabControl1.Invalidate();
         }
 
         /// <summary>
@@ -98,14 +98,14 @@ namespace BraneRen
 
             // TabColors must already hold an entry for every tab page, because the indexer throws
             // for a page that was never given a colour.
-            using (Brush br = new SolidBrush(TabColors[joinChannelBtn4.TabPages[e.Index]]))
+            using (Brush br = new SolidBrush(TabColors[tabControl1.TabPages[e.Index]]))
             {
                 e.Graphics.FillRectangle(br, e.Bounds);
                 // The text is centred in the tab bounds. With a 100-pixel-wide tab and
                 // 60-pixel-wide text, it starts 20 pixels in from the left edge. The extra pixel
                 // nudges it down.
-                SizeF sz = e.Graphics.MeasureString(joinChannelBtn4.TabPages[e.Index].Text, e.Font);
-                e.Graphics.DrawString(joinChannelBtn4.TabPages[e.Index].Text, e.Font, Brushes.Black, e.Bounds.Left + (e.Bounds.Width - sz.Width) / 2, e.Bounds.Top + (e.Bounds.Height - sz.Height) / 2 + 1);
+                SizeF sz = e.Graphics.MeasureString(tabControl1.TabPages[e.Index].Text, e.Font);
+                e.Graphics.DrawString(tabControl1.TabPages[e.Index].Text, e.Font, Brushes.Black, e.Bounds.Left + (e.Bounds.Width - sz.Width) / 2, e.Bounds.Top + (e.Bounds.Height - sz.Height) / 2 + 1);
 
                 // The border is shifted down one pixel and shrunk by one pixel at top and bottom
                 // so it sits inside the filled area.
@@ -164,35 +164,35 @@ namespace BraneRen
         /// </summary>
         private void tabControl1_Click(object sender, EventArgs e)
         {
-            if (joinChannelBtn4.SelectedTab == tabPage1)
+            if (tabControl1.SelectedTab == tabPage1)
             {
                 SetTabHeader(tabPage1, Color.DarkGray);
             }
-            if (joinChannelBtn4.SelectedTab == tabPage2)
+            if (tabControl1.SelectedTab == tabPage2)
             {
                 SetTabHeader(tabPage2, Color.DarkGray);
             }
-            if (joinChannelBtn4.SelectedTab == tabPage3)
+            if (tabControl1.SelectedTab == tabPage3)
             {
                 SetTabHeader(tabPage3, Color.DarkGray);
             }
-            if (joinChannelBtn4.SelectedTab == tabPage4)
+            if (tabControl1.SelectedTab == tabPage4)
             {
                 SetTabHeader(tabPage4, Color.DarkGray);
             }
-            if (joinChannelBtn4.SelectedTab == tabPage5)
+            if (tabControl1.SelectedTab == tabPage5)
             {
                 SetTabHeader(tabPage5, Color.DarkGray);
             }
-            if (joinChannelBtn4.SelectedTab == tabPage7)
+            if (tabControl1.SelectedTab == tabPage7)
             {
                 SetTabHeader(tabPage7, Color.DarkGray);
             }
-            if (joinChannelBtn4.SelectedTab == tabPage6)
+            if (tabControl1.SelectedTab == tabPage6)
             {
                 SetTabHeader(tabPage6, Color.DarkGray);
             }
-            if (joinChannelBtn4.SelectedTab == tabPage8)
+            if (tabControl1.SelectedTab == tabPage8)
             {
                 SetTabHeader(tabPage8, Color.DarkGray);
             }
@@ -614,7 +614,7 @@ namespace BraneRen
             {
                 // A join button still reading "J o i n" means this tab has no channel joined, so
                 // nothing is sent.
-                if (button1.Text != "J o i n")
+                if (joinChannelBtn2.Text != "J o i n")
                 {
                     uIfunctions.SendMsgToChannel(labChan2.Text, msgBox2, chatAreaBox2, client);
                 }
@@ -651,7 +651,20 @@ namespace BraneRen
             bool AlreadyInChannel = CheckChannelAlreadyIn(chanBox3.Text);
             if (AlreadyInChannel == false)
             {
-                uIfunctions.JoinRoom(joinChannelBtn3, labChan3, chanBox3, tabPage3, client, timerChat4);
+                uIfunctions.JoinRoom(joinChannelBtn3, labChan3, chanBox3, tabPage3, client, timerChat3);
+            }
+            else
+            {
+                MessageBox.Show("You are already in this channel");
+            }
+        }
+
+        private void joinChannelBtn4_Click(object sender, EventArgs e)
+        {
+            bool AlreadyInChannel = CheckChannelAlreadyIn(channelTextBox4.Text);
+            if (AlreadyInChannel == false)
+            {
+                uIfunctions.JoinRoom(joinChannelBtn4, labChan4, channelTextBox4, tabPage4, client, timerChat4);
             }
             else
             {
@@ -661,11 +674,10 @@ namespace BraneRen
 
         private void joinChannelBtn5_Click(object sender, EventArgs e)
         {
-            bool AlreadyInChannel = CheckChannelAlreadyIn(channelTextBox4.Text);
+            bool AlreadyInChannel = CheckChannelAlreadyIn(channelTextBox5.Text);
             if (AlreadyInChannel == false)
             {
-                // timerChat5 is paired with tabPage4, which matches timerChat5_Tick.
-                uIfunctions.JoinRoom(joinChannelBtn5, labChan4, channelTextBox4, tabPage4, client, timerChat5);
+                uIfunctions.JoinRoom(joinChannelBtn5, labChan5, channelTextBox5, tabPage5, client, timerChat5);
             }
             else
             {
@@ -675,12 +687,10 @@ namespace BraneRen
 
         private void joinChannelBtn6_Click(object sender, EventArgs e)
         {
-            bool AlreadyInChannel = CheckChannelAlreadyIn(channelTextBox5.Text);
+            bool AlreadyInChannel = CheckChannelAlreadyIn(channelTextBox6.Text);
             if (AlreadyInChannel == false)
             {
-                // This tab pairs with timerChat3, and timerChat3_Tick serves channelTextBox5 and
-                // tabPage5 to match.
-                uIfunctions.JoinRoom(joinChannelBtn6, labChan5, channelTextBox5, tabPage5, client, timerChat3);
+                uIfunctions.JoinRoom(joinChannelBtn6, labChan6, channelTextBox6, tabPage6, client, timerChat6);
             }
             else
             {
@@ -693,20 +703,7 @@ namespace BraneRen
             bool AlreadyInChannel = CheckChannelAlreadyIn(channelTextBox7.Text);
             if (AlreadyInChannel == false)
             {
-                uIfunctions.JoinRoom(joinChannelBtn7, labChan6, channelTextBox7, tabPage6, client, timerChat6);
-            }
-            else
-            {
-                MessageBox.Show("You are already in this channel");
-            }
-        }
-
-        private void joinChannelBtn8_Click(object sender, EventArgs e)
-        {
-            bool AlreadyInChannel = CheckChannelAlreadyIn(channelTextBox8.Text);
-            if (AlreadyInChannel == false)
-            {
-                uIfunctions.JoinRoom(joinChannelBtn8, labChan7, channelTextBox8, tabPage7, client, timerChat7);
+                uIfunctions.JoinRoom(joinChannelBtn7, labChan7, channelTextBox7, tabPage7, client, timerChat7);
             }
             else
             {
@@ -733,7 +730,7 @@ namespace BraneRen
                 InitialConnection = 1;
                 List<string> channels = new List<string>();
 
-                foreach (TabPage tabs in joinChannelBtn4.TabPages)
+                foreach (TabPage tabs in tabControl1.TabPages)
                 {
                     if (tabs.Text != "In-Active")
                     {
@@ -803,7 +800,7 @@ namespace BraneRen
             List<string> channels = new List<string>();
 
             // Tabs titled "In-Active" or "Private-Chat" are not channels and are skipped.
-            foreach (TabPage tabs in joinChannelBtn4.TabPages)
+            foreach (TabPage tabs in tabControl1.TabPages)
             {
                 if (tabs.Text != "In-Active")
                 {
@@ -834,9 +831,9 @@ namespace BraneRen
             helpw.Show();
         }
 
-        private void timerChat5_Tick(object sender, EventArgs e)
+        private void timerChat4_Tick(object sender, EventArgs e)
         {
-            uIfunctions.TimerJoinFunction(timerChat5, channelTextBox4, client, tabPage4, userList4, labChan4);
+            uIfunctions.TimerJoinFunction(timerChat4, channelTextBox4, client, tabPage4, userList4, labChan4);
         }
 
         private void sendChatBtn4_Click(object sender, EventArgs e)
@@ -845,9 +842,9 @@ namespace BraneRen
             uIfunctions.SendMsgToChannel(current_channel, chatTextBox4, chatTextArea4, client);
         }
 
-        private void timerChat3_Tick(object sender, EventArgs e)
+        private void timerChat5_Tick(object sender, EventArgs e)
         {
-            uIfunctions.TimerJoinFunction(timerChat3, channelTextBox5, client, tabPage5, userList5, labChan5);
+            uIfunctions.TimerJoinFunction(timerChat5, channelTextBox5, client, tabPage5, userList5, labChan5);
         }
 
         private void sendChatBtn5_Click(object sender, EventArgs e)
@@ -864,12 +861,12 @@ namespace BraneRen
 
         private void timerChat6_Tick(object sender, EventArgs e)
         {
-            uIfunctions.TimerJoinFunction(timerChat6, channelTextBox7, client, tabPage6, userList6, labChan6);
+            uIfunctions.TimerJoinFunction(timerChat6, channelTextBox6, client, tabPage6, userList6, labChan6);
         }
 
         private void timerChat7_Tick(object sender, EventArgs e)
         {
-            uIfunctions.TimerJoinFunction(timerChat7, channelTextBox8, client, tabPage7, userList7, labChan7);
+            uIfunctions.TimerJoinFunction(timerChat7, channelTextBox7, client, tabPage7, userList7, labChan7);
         }
 
         /// <summary>
@@ -931,7 +928,7 @@ namespace BraneRen
         private void sendChatBtn7_Click(object sender, EventArgs e)
         {
             string current_channel = labChan7.Text.ToString();
-            uIfunctions.SendMsgToChannel(current_channel, chatTextBox7, chatTextArea8, client);
+            uIfunctions.SendMsgToChannel(current_channel, chatTextBox7, chatTextArea7, client);
         }
 
         #region LeaveButtons
@@ -1016,7 +1013,7 @@ namespace BraneRen
                 if (!string.IsNullOrWhiteSpace(chatTextBox7.Text))
                 {
                     string current_channel = labChan7.Text.ToString();
-                    uIfunctions.SendMsgToChannel(current_channel, chatTextBox7, chatTextArea8, client);
+                    uIfunctions.SendMsgToChannel(current_channel, chatTextBox7, chatTextArea7, client);
                 }
             }
         }
@@ -1155,7 +1152,7 @@ namespace BraneRen
                         boxes.Add(chatTextArea4);
                         boxes.Add(chatTextArea5);
                         boxes.Add(chatTextArea6);
-                        boxes.Add(chatTextArea8);
+                        boxes.Add(chatTextArea7);
                         boxes.Add(pmChatAreaBox);
                         string serverResult3 = settingsMethod.setFontsForTextChatAreas(boxes);
                         // Any result other than "Fonts Set" means the boxes were not updated live,

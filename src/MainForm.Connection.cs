@@ -52,7 +52,7 @@ namespace BraneRen
             client.ExceptionThrown += client_ExceptionThrown;
 
             // tabControl1_DrawItem reads a colour for every page.
-            foreach (TabPage page in joinChannelBtn4.TabPages)
+            foreach (TabPage page in tabControl1.TabPages)
             {
                 TabColors[page] = Color.DarkGray;
             }
@@ -77,7 +77,7 @@ namespace BraneRen
                 HardwareValidate();
             }
 
-            settingsMethod.setFontsForTextChatAreas(new List<RichTextBox> { chatTextArea, chatAreaBox2, chatTextArea3, chatTextArea4, chatTextArea5, chatTextArea6, chatTextArea8, pmChatAreaBox });
+            settingsMethod.setFontsForTextChatAreas(new List<RichTextBox> { chatTextArea, chatAreaBox2, chatTextArea3, chatTextArea4, chatTextArea5, chatTextArea6, chatTextArea7, pmChatAreaBox });
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace BraneRen
             conBtn.Text = "D i s c o n n e c t";
             connectingLoader.Visible = false;
             ChatPanel.Enabled = true;
-            joinChannelBtn4.Enabled = true;
+            tabControl1.Enabled = true;
             connectToolStripMenuItem.Enabled = false;
             disconnectToolStripMenuItem.Enabled = true;
         }
@@ -119,7 +119,7 @@ namespace BraneRen
             RefreshUsersTimer.Stop();
             conBtn.Text = "C o n n e c t";
             ChatPanel.Enabled = false;
-            joinChannelBtn4.Enabled = false;
+            tabControl1.Enabled = false;
             connectToolStripMenuItem.Enabled = true;
             disconnectToolStripMenuItem.Enabled = true;
         }
@@ -167,12 +167,12 @@ namespace BraneRen
             nickBox_KeyPress(nickBox, new KeyPressEventArgs((char)13));
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void joinChannelBtn2_Click(object sender, EventArgs e)
         {
             bool AlreadyInChannel = CheckChannelAlreadyIn(chanBox2.Text);
             if (AlreadyInChannel == false)
             {
-                uIfunctions.JoinRoom(button1, labChan2, chanBox2, tabPage2, client, timerChat2);
+                uIfunctions.JoinRoom(joinChannelBtn2, labChan2, chanBox2, tabPage2, client, timerChat2);
             }
             else
             {
@@ -185,9 +185,9 @@ namespace BraneRen
             uIfunctions.TimerJoinFunction(timerChat2, chanBox2, client, tabPage2, userList2, labChan2);
         }
 
-        private void timerChat4_Tick(object sender, EventArgs e)
+        private void timerChat3_Tick(object sender, EventArgs e)
         {
-            uIfunctions.TimerJoinFunction(timerChat4, chanBox3, client, tabPage3, userList3, labChan3);
+            uIfunctions.TimerJoinFunction(timerChat3, chanBox3, client, tabPage3, userList3, labChan3);
         }
 
         /// <summary>
@@ -196,13 +196,13 @@ namespace BraneRen
         /// </summary>
         private void leaveChannelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TabPage page = joinChannelBtn4.SelectedTab;
-            if (page == tabPage2) { LeaveTab(tabPage2, labChan2, chanBox2, userList2, chatAreaBox2, button1); }
+            TabPage page = tabControl1.SelectedTab;
+            if (page == tabPage2) { LeaveTab(tabPage2, labChan2, chanBox2, userList2, chatAreaBox2, joinChannelBtn2); }
             if (page == tabPage3) { LeaveTab(tabPage3, labChan3, chanBox3, userList3, chatTextArea3, joinChannelBtn3); }
-            if (page == tabPage4) { LeaveTab(tabPage4, labChan4, channelTextBox4, userList4, chatTextArea4, joinChannelBtn5); }
-            if (page == tabPage5) { LeaveTab(tabPage5, labChan5, channelTextBox5, userList5, chatTextArea5, joinChannelBtn6); }
-            if (page == tabPage6) { LeaveTab(tabPage6, labChan6, channelTextBox7, userList6, chatTextArea6, joinChannelBtn7); }
-            if (page == tabPage7) { LeaveTab(tabPage7, labChan7, channelTextBox8, userList7, chatTextArea8, joinChannelBtn8); }
+            if (page == tabPage4) { LeaveTab(tabPage4, labChan4, channelTextBox4, userList4, chatTextArea4, joinChannelBtn4); }
+            if (page == tabPage5) { LeaveTab(tabPage5, labChan5, channelTextBox5, userList5, chatTextArea5, joinChannelBtn5); }
+            if (page == tabPage6) { LeaveTab(tabPage6, labChan6, channelTextBox6, userList6, chatTextArea6, joinChannelBtn6); }
+            if (page == tabPage7) { LeaveTab(tabPage7, labChan7, channelTextBox7, userList7, chatTextArea7, joinChannelBtn7); }
         }
 
         private void LeaveTab(TabPage page, Label labelChannel, TextBox channelTextBox, ListView userList, RichTextBox chatArea, Button joinBtn)

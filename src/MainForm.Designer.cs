@@ -26,7 +26,7 @@ namespace BraneRen
             this.button14 = new System.Windows.Forms.Button();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.ChatPanel = new System.Windows.Forms.Panel();
-            this.joinChannelBtn4 = new System.Windows.Forms.TabControl();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.labChan1 = new System.Windows.Forms.Label();
             this.chatTextArea = new System.Windows.Forms.RichTextBox();
@@ -38,7 +38,7 @@ namespace BraneRen
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.labChan2 = new System.Windows.Forms.Label();
             this.chanBox2 = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.joinChannelBtn2 = new System.Windows.Forms.Button();
             this.chatAreaBox2 = new System.Windows.Forms.RichTextBox();
             this.msgBox2 = new System.Windows.Forms.TextBox();
             this.button11 = new System.Windows.Forms.Button();
@@ -59,7 +59,7 @@ namespace BraneRen
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.labChan4 = new System.Windows.Forms.Label();
             this.channelTextBox4 = new System.Windows.Forms.TextBox();
-            this.joinChannelBtn5 = new System.Windows.Forms.Button();
+            this.joinChannelBtn4 = new System.Windows.Forms.Button();
             this.chatTextArea4 = new System.Windows.Forms.RichTextBox();
             this.chatTextBox4 = new System.Windows.Forms.TextBox();
             this.sendChatBtn4 = new System.Windows.Forms.Button();
@@ -70,7 +70,7 @@ namespace BraneRen
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.labChan5 = new System.Windows.Forms.Label();
             this.channelTextBox5 = new System.Windows.Forms.TextBox();
-            this.joinChannelBtn6 = new System.Windows.Forms.Button();
+            this.joinChannelBtn5 = new System.Windows.Forms.Button();
             this.chatTextArea5 = new System.Windows.Forms.RichTextBox();
             this.chatTextBox5 = new System.Windows.Forms.TextBox();
             this.sendChatBtn5 = new System.Windows.Forms.Button();
@@ -80,8 +80,8 @@ namespace BraneRen
             this.button5 = new System.Windows.Forms.Button();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.labChan6 = new System.Windows.Forms.Label();
-            this.channelTextBox7 = new System.Windows.Forms.TextBox();
-            this.joinChannelBtn7 = new System.Windows.Forms.Button();
+            this.channelTextBox6 = new System.Windows.Forms.TextBox();
+            this.joinChannelBtn6 = new System.Windows.Forms.Button();
             this.chatTextArea6 = new System.Windows.Forms.RichTextBox();
             this.chatTextBox6 = new System.Windows.Forms.TextBox();
             this.sendChatBtn6 = new System.Windows.Forms.Button();
@@ -90,9 +90,9 @@ namespace BraneRen
             this.button6 = new System.Windows.Forms.Button();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.labChan7 = new System.Windows.Forms.Label();
-            this.channelTextBox8 = new System.Windows.Forms.TextBox();
-            this.joinChannelBtn8 = new System.Windows.Forms.Button();
-            this.chatTextArea8 = new System.Windows.Forms.RichTextBox();
+            this.channelTextBox7 = new System.Windows.Forms.TextBox();
+            this.joinChannelBtn7 = new System.Windows.Forms.Button();
+            this.chatTextArea7 = new System.Windows.Forms.RichTextBox();
             this.chatTextBox7 = new System.Windows.Forms.TextBox();
             this.sendChatBtn7 = new System.Windows.Forms.Button();
             this.button17 = new System.Windows.Forms.Button();
@@ -117,7 +117,7 @@ namespace BraneRen
             this.playMusicBtn = new System.Windows.Forms.Button();
             this.button22 = new System.Windows.Forms.Button();
             this.stopBtn = new System.Windows.Forms.Button();
-            this.s = new System.Windows.Forms.PictureBox();
+            this.speakerIcon = new System.Windows.Forms.PictureBox();
             this.waveVolSlider = new System.Windows.Forms.HScrollBar();
             this.leftBar1 = new System.Windows.Forms.ProgressBar();
             this.middleBar1 = new System.Windows.Forms.ProgressBar();
@@ -172,14 +172,14 @@ namespace BraneRen
             this.RefreshUsersTimer = new System.Windows.Forms.Timer(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.timerChat2 = new System.Windows.Forms.Timer(this.components);
+            this.timerChat5 = new System.Windows.Forms.Timer(this.components);
             this.timerChat3 = new System.Windows.Forms.Timer(this.components);
             this.timerChat4 = new System.Windows.Forms.Timer(this.components);
-            this.timerChat5 = new System.Windows.Forms.Timer(this.components);
             this.timerChat6 = new System.Windows.Forms.Timer(this.components);
             this.timerChat7 = new System.Windows.Forms.Timer(this.components);
             this.menuStrip1.SuspendLayout();
             this.ChatPanel.SuspendLayout();
-            this.joinChannelBtn4.SuspendLayout();
+            this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
@@ -303,25 +303,25 @@ namespace BraneRen
             this.ChatPanel.Location = new System.Drawing.Point(0, 27);
             this.ChatPanel.Size = new System.Drawing.Size(760, 470);
             this.ChatPanel.Name = "ChatPanel";
-            this.ChatPanel.Controls.Add(this.joinChannelBtn4);
+            this.ChatPanel.Controls.Add(this.tabControl1);
             // 
-            // joinChannelBtn4
+            // tabControl1
             // 
-            this.joinChannelBtn4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.joinChannelBtn4.DrawMode = System.Windows.Forms.TabDrawMode.OwnerDrawFixed;
-            this.joinChannelBtn4.Enabled = false;
-            this.joinChannelBtn4.Name = "joinChannelBtn4";
-            this.joinChannelBtn4.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl1_DrawItem);
-            this.joinChannelBtn4.Click += new System.EventHandler(this.tabControl1_Click);
-            this.joinChannelBtn4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.joinChannelBtn4_KeyDown);
-            this.joinChannelBtn4.Controls.Add(this.tabPage1);
-            this.joinChannelBtn4.Controls.Add(this.tabPage2);
-            this.joinChannelBtn4.Controls.Add(this.tabPage3);
-            this.joinChannelBtn4.Controls.Add(this.tabPage4);
-            this.joinChannelBtn4.Controls.Add(this.tabPage5);
-            this.joinChannelBtn4.Controls.Add(this.tabPage6);
-            this.joinChannelBtn4.Controls.Add(this.tabPage7);
-            this.joinChannelBtn4.Controls.Add(this.tabPage8);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.DrawMode = System.Windows.Forms.TabDrawMode.OwnerDrawFixed;
+            this.tabControl1.Enabled = false;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl1_DrawItem);
+            this.tabControl1.Click += new System.EventHandler(this.tabControl1_Click);
+            this.tabControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl1_KeyDown);
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabControl1.Controls.Add(this.tabPage5);
+            this.tabControl1.Controls.Add(this.tabPage6);
+            this.tabControl1.Controls.Add(this.tabPage7);
+            this.tabControl1.Controls.Add(this.tabPage8);
             // 
             // tabPage1
             // 
@@ -401,7 +401,7 @@ namespace BraneRen
             this.tabPage2.Click += new System.EventHandler(this.tabPage2_Click);
             this.tabPage2.Controls.Add(this.labChan2);
             this.tabPage2.Controls.Add(this.chanBox2);
-            this.tabPage2.Controls.Add(this.button1);
+            this.tabPage2.Controls.Add(this.joinChannelBtn2);
             this.tabPage2.Controls.Add(this.chatAreaBox2);
             this.tabPage2.Controls.Add(this.msgBox2);
             this.tabPage2.Controls.Add(this.button11);
@@ -422,13 +422,13 @@ namespace BraneRen
             this.chanBox2.Size = new System.Drawing.Size(160, 20);
             this.chanBox2.Name = "chanBox2";
             // 
-            // button1
+            // joinChannelBtn2
             // 
-            this.button1.Location = new System.Drawing.Point(366, 2);
-            this.button1.Size = new System.Drawing.Size(120, 23);
-            this.button1.Text = "J o i n";
-            this.button1.Name = "button1";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.joinChannelBtn2.Location = new System.Drawing.Point(366, 2);
+            this.joinChannelBtn2.Size = new System.Drawing.Size(120, 23);
+            this.joinChannelBtn2.Text = "J o i n";
+            this.joinChannelBtn2.Name = "joinChannelBtn2";
+            this.joinChannelBtn2.Click += new System.EventHandler(this.joinChannelBtn2_Click);
             // 
             // chatAreaBox2
             // 
@@ -582,7 +582,7 @@ namespace BraneRen
             this.tabPage4.Click += new System.EventHandler(this.tabPage4_Click);
             this.tabPage4.Controls.Add(this.labChan4);
             this.tabPage4.Controls.Add(this.channelTextBox4);
-            this.tabPage4.Controls.Add(this.joinChannelBtn5);
+            this.tabPage4.Controls.Add(this.joinChannelBtn4);
             this.tabPage4.Controls.Add(this.chatTextArea4);
             this.tabPage4.Controls.Add(this.chatTextBox4);
             this.tabPage4.Controls.Add(this.sendChatBtn4);
@@ -604,13 +604,13 @@ namespace BraneRen
             this.channelTextBox4.Size = new System.Drawing.Size(160, 20);
             this.channelTextBox4.Name = "channelTextBox4";
             // 
-            // joinChannelBtn5
+            // joinChannelBtn4
             // 
-            this.joinChannelBtn5.Location = new System.Drawing.Point(366, 2);
-            this.joinChannelBtn5.Size = new System.Drawing.Size(120, 23);
-            this.joinChannelBtn5.Text = "J o i n";
-            this.joinChannelBtn5.Name = "joinChannelBtn5";
-            this.joinChannelBtn5.Click += new System.EventHandler(this.joinChannelBtn5_Click);
+            this.joinChannelBtn4.Location = new System.Drawing.Point(366, 2);
+            this.joinChannelBtn4.Size = new System.Drawing.Size(120, 23);
+            this.joinChannelBtn4.Text = "J o i n";
+            this.joinChannelBtn4.Name = "joinChannelBtn4";
+            this.joinChannelBtn4.Click += new System.EventHandler(this.joinChannelBtn4_Click);
             // 
             // chatTextArea4
             // 
@@ -677,7 +677,7 @@ namespace BraneRen
             this.tabPage5.Click += new System.EventHandler(this.tabPage5_Click);
             this.tabPage5.Controls.Add(this.labChan5);
             this.tabPage5.Controls.Add(this.channelTextBox5);
-            this.tabPage5.Controls.Add(this.joinChannelBtn6);
+            this.tabPage5.Controls.Add(this.joinChannelBtn5);
             this.tabPage5.Controls.Add(this.chatTextArea5);
             this.tabPage5.Controls.Add(this.chatTextBox5);
             this.tabPage5.Controls.Add(this.sendChatBtn5);
@@ -699,13 +699,13 @@ namespace BraneRen
             this.channelTextBox5.Size = new System.Drawing.Size(160, 20);
             this.channelTextBox5.Name = "channelTextBox5";
             // 
-            // joinChannelBtn6
+            // joinChannelBtn5
             // 
-            this.joinChannelBtn6.Location = new System.Drawing.Point(366, 2);
-            this.joinChannelBtn6.Size = new System.Drawing.Size(120, 23);
-            this.joinChannelBtn6.Text = "J o i n";
-            this.joinChannelBtn6.Name = "joinChannelBtn6";
-            this.joinChannelBtn6.Click += new System.EventHandler(this.joinChannelBtn6_Click);
+            this.joinChannelBtn5.Location = new System.Drawing.Point(366, 2);
+            this.joinChannelBtn5.Size = new System.Drawing.Size(120, 23);
+            this.joinChannelBtn5.Text = "J o i n";
+            this.joinChannelBtn5.Name = "joinChannelBtn5";
+            this.joinChannelBtn5.Click += new System.EventHandler(this.joinChannelBtn5_Click);
             // 
             // chatTextArea5
             // 
@@ -771,8 +771,8 @@ namespace BraneRen
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Click += new System.EventHandler(this.tabPage6_Click);
             this.tabPage6.Controls.Add(this.labChan6);
-            this.tabPage6.Controls.Add(this.channelTextBox7);
-            this.tabPage6.Controls.Add(this.joinChannelBtn7);
+            this.tabPage6.Controls.Add(this.channelTextBox6);
+            this.tabPage6.Controls.Add(this.joinChannelBtn6);
             this.tabPage6.Controls.Add(this.chatTextArea6);
             this.tabPage6.Controls.Add(this.chatTextBox6);
             this.tabPage6.Controls.Add(this.sendChatBtn6);
@@ -787,19 +787,19 @@ namespace BraneRen
             this.labChan6.Text = "Channel";
             this.labChan6.Name = "labChan6";
             // 
-            // channelTextBox7
+            // channelTextBox6
             // 
-            this.channelTextBox7.Location = new System.Drawing.Point(200, 3);
-            this.channelTextBox7.Size = new System.Drawing.Size(160, 20);
-            this.channelTextBox7.Name = "channelTextBox7";
+            this.channelTextBox6.Location = new System.Drawing.Point(200, 3);
+            this.channelTextBox6.Size = new System.Drawing.Size(160, 20);
+            this.channelTextBox6.Name = "channelTextBox6";
             // 
-            // joinChannelBtn7
+            // joinChannelBtn6
             // 
-            this.joinChannelBtn7.Location = new System.Drawing.Point(366, 2);
-            this.joinChannelBtn7.Size = new System.Drawing.Size(120, 23);
-            this.joinChannelBtn7.Text = "J o i n";
-            this.joinChannelBtn7.Name = "joinChannelBtn7";
-            this.joinChannelBtn7.Click += new System.EventHandler(this.joinChannelBtn7_Click);
+            this.joinChannelBtn6.Location = new System.Drawing.Point(366, 2);
+            this.joinChannelBtn6.Size = new System.Drawing.Size(120, 23);
+            this.joinChannelBtn6.Text = "J o i n";
+            this.joinChannelBtn6.Name = "joinChannelBtn6";
+            this.joinChannelBtn6.Click += new System.EventHandler(this.joinChannelBtn6_Click);
             // 
             // chatTextArea6
             // 
@@ -857,9 +857,9 @@ namespace BraneRen
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Click += new System.EventHandler(this.tabPage7_Click);
             this.tabPage7.Controls.Add(this.labChan7);
-            this.tabPage7.Controls.Add(this.channelTextBox8);
-            this.tabPage7.Controls.Add(this.joinChannelBtn8);
-            this.tabPage7.Controls.Add(this.chatTextArea8);
+            this.tabPage7.Controls.Add(this.channelTextBox7);
+            this.tabPage7.Controls.Add(this.joinChannelBtn7);
+            this.tabPage7.Controls.Add(this.chatTextArea7);
             this.tabPage7.Controls.Add(this.chatTextBox7);
             this.tabPage7.Controls.Add(this.sendChatBtn7);
             this.tabPage7.Controls.Add(this.button17);
@@ -874,29 +874,29 @@ namespace BraneRen
             this.labChan7.Text = "Channel";
             this.labChan7.Name = "labChan7";
             // 
-            // channelTextBox8
+            // channelTextBox7
             // 
-            this.channelTextBox8.Location = new System.Drawing.Point(200, 3);
-            this.channelTextBox8.Size = new System.Drawing.Size(160, 20);
-            this.channelTextBox8.Name = "channelTextBox8";
+            this.channelTextBox7.Location = new System.Drawing.Point(200, 3);
+            this.channelTextBox7.Size = new System.Drawing.Size(160, 20);
+            this.channelTextBox7.Name = "channelTextBox7";
             // 
-            // joinChannelBtn8
+            // joinChannelBtn7
             // 
-            this.joinChannelBtn8.Location = new System.Drawing.Point(366, 2);
-            this.joinChannelBtn8.Size = new System.Drawing.Size(120, 23);
-            this.joinChannelBtn8.Text = "J o i n";
-            this.joinChannelBtn8.Name = "joinChannelBtn8";
-            this.joinChannelBtn8.Click += new System.EventHandler(this.joinChannelBtn8_Click);
+            this.joinChannelBtn7.Location = new System.Drawing.Point(366, 2);
+            this.joinChannelBtn7.Size = new System.Drawing.Size(120, 23);
+            this.joinChannelBtn7.Text = "J o i n";
+            this.joinChannelBtn7.Name = "joinChannelBtn7";
+            this.joinChannelBtn7.Click += new System.EventHandler(this.joinChannelBtn7_Click);
             // 
-            // chatTextArea8
+            // chatTextArea7
             // 
-            this.chatTextArea8.Location = new System.Drawing.Point(6, 30);
-            this.chatTextArea8.Size = new System.Drawing.Size(560, 370);
-            this.chatTextArea8.BackColor = System.Drawing.Color.DimGray;
-            this.chatTextArea8.ForeColor = System.Drawing.Color.Gainsboro;
-            this.chatTextArea8.ReadOnly = true;
-            this.chatTextArea8.Name = "chatTextArea8";
-            this.chatTextArea8.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.chatTextArea8_LinkClicked);
+            this.chatTextArea7.Location = new System.Drawing.Point(6, 30);
+            this.chatTextArea7.Size = new System.Drawing.Size(560, 370);
+            this.chatTextArea7.BackColor = System.Drawing.Color.DimGray;
+            this.chatTextArea7.ForeColor = System.Drawing.Color.Gainsboro;
+            this.chatTextArea7.ReadOnly = true;
+            this.chatTextArea7.Name = "chatTextArea7";
+            this.chatTextArea7.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.chatTextArea7_LinkClicked);
             // 
             // chatTextBox7
             // 
@@ -1103,14 +1103,14 @@ namespace BraneRen
             this.stopBtn.Name = "stopBtn";
             this.stopBtn.Click += new System.EventHandler(this.stopBtn_Click);
             // 
-            // s
+            // speakerIcon
             // 
-            this.s.Location = new System.Drawing.Point(972, 356);
-            this.s.Size = new System.Drawing.Size(26, 26);
-            this.s.Image = global::BraneRen.Properties.Resources.SpeakerIcon;
-            this.s.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.s.Name = "s";
-            this.s.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.s_MouseDoubleClick);
+            this.speakerIcon.Location = new System.Drawing.Point(972, 356);
+            this.speakerIcon.Size = new System.Drawing.Size(26, 26);
+            this.speakerIcon.Image = global::BraneRen.Properties.Resources.SpeakerIcon;
+            this.speakerIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.speakerIcon.Name = "speakerIcon";
+            this.speakerIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.speakerIcon_MouseDoubleClick);
             // 
             // waveVolSlider
             // 
@@ -1558,6 +1558,11 @@ namespace BraneRen
             this.timerChat2.Interval = 1500;
             this.timerChat2.Tick += new System.EventHandler(this.timerChat2_Tick);
             // 
+            // timerChat5
+            // 
+            this.timerChat5.Interval = 1500;
+            this.timerChat5.Tick += new System.EventHandler(this.timerChat5_Tick);
+            // 
             // timerChat3
             // 
             this.timerChat3.Interval = 1500;
@@ -1567,11 +1572,6 @@ namespace BraneRen
             // 
             this.timerChat4.Interval = 1500;
             this.timerChat4.Tick += new System.EventHandler(this.timerChat4_Tick);
-            // 
-            // timerChat5
-            // 
-            this.timerChat5.Interval = 1500;
-            this.timerChat5.Tick += new System.EventHandler(this.timerChat5_Tick);
             // 
             // timerChat6
             // 
@@ -1609,7 +1609,7 @@ namespace BraneRen
             this.Controls.Add(this.playMusicBtn);
             this.Controls.Add(this.button22);
             this.Controls.Add(this.stopBtn);
-            this.Controls.Add(this.s);
+            this.Controls.Add(this.speakerIcon);
             this.Controls.Add(this.waveVolSlider);
             this.Controls.Add(this.leftBar1);
             this.Controls.Add(this.middleBar1);
@@ -1636,7 +1636,7 @@ namespace BraneRen
             this.tabPage3.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
-            this.joinChannelBtn4.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
             this.ChatPanel.ResumeLayout(false);
             this.menuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -1661,7 +1661,7 @@ namespace BraneRen
         private System.Windows.Forms.Button button14;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.Panel ChatPanel;
-        private System.Windows.Forms.TabControl joinChannelBtn4;
+        private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.Label labChan1;
         private System.Windows.Forms.RichTextBox chatTextArea;
@@ -1673,7 +1673,7 @@ namespace BraneRen
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.Label labChan2;
         private System.Windows.Forms.TextBox chanBox2;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button joinChannelBtn2;
         private System.Windows.Forms.RichTextBox chatAreaBox2;
         private System.Windows.Forms.TextBox msgBox2;
         private System.Windows.Forms.Button button11;
@@ -1694,7 +1694,7 @@ namespace BraneRen
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.Label labChan4;
         private System.Windows.Forms.TextBox channelTextBox4;
-        private System.Windows.Forms.Button joinChannelBtn5;
+        private System.Windows.Forms.Button joinChannelBtn4;
         private System.Windows.Forms.RichTextBox chatTextArea4;
         private System.Windows.Forms.TextBox chatTextBox4;
         private System.Windows.Forms.Button sendChatBtn4;
@@ -1705,7 +1705,7 @@ namespace BraneRen
         private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.Label labChan5;
         private System.Windows.Forms.TextBox channelTextBox5;
-        private System.Windows.Forms.Button joinChannelBtn6;
+        private System.Windows.Forms.Button joinChannelBtn5;
         private System.Windows.Forms.RichTextBox chatTextArea5;
         private System.Windows.Forms.TextBox chatTextBox5;
         private System.Windows.Forms.Button sendChatBtn5;
@@ -1715,8 +1715,8 @@ namespace BraneRen
         private System.Windows.Forms.Button button5;
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.Label labChan6;
-        private System.Windows.Forms.TextBox channelTextBox7;
-        private System.Windows.Forms.Button joinChannelBtn7;
+        private System.Windows.Forms.TextBox channelTextBox6;
+        private System.Windows.Forms.Button joinChannelBtn6;
         private System.Windows.Forms.RichTextBox chatTextArea6;
         private System.Windows.Forms.TextBox chatTextBox6;
         private System.Windows.Forms.Button sendChatBtn6;
@@ -1725,9 +1725,9 @@ namespace BraneRen
         private System.Windows.Forms.Button button6;
         private System.Windows.Forms.TabPage tabPage7;
         private System.Windows.Forms.Label labChan7;
-        private System.Windows.Forms.TextBox channelTextBox8;
-        private System.Windows.Forms.Button joinChannelBtn8;
-        private System.Windows.Forms.RichTextBox chatTextArea8;
+        private System.Windows.Forms.TextBox channelTextBox7;
+        private System.Windows.Forms.Button joinChannelBtn7;
+        private System.Windows.Forms.RichTextBox chatTextArea7;
         private System.Windows.Forms.TextBox chatTextBox7;
         private System.Windows.Forms.Button sendChatBtn7;
         private System.Windows.Forms.Button button17;
@@ -1752,7 +1752,7 @@ namespace BraneRen
         private System.Windows.Forms.Button playMusicBtn;
         private System.Windows.Forms.Button button22;
         private System.Windows.Forms.Button stopBtn;
-        private System.Windows.Forms.PictureBox s;
+        private System.Windows.Forms.PictureBox speakerIcon;
         private System.Windows.Forms.HScrollBar waveVolSlider;
         private System.Windows.Forms.ProgressBar leftBar1;
         private System.Windows.Forms.ProgressBar middleBar1;
@@ -1807,9 +1807,9 @@ namespace BraneRen
         private System.Windows.Forms.Timer RefreshUsersTimer;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Timer timerChat2;
+        private System.Windows.Forms.Timer timerChat5;
         private System.Windows.Forms.Timer timerChat3;
         private System.Windows.Forms.Timer timerChat4;
-        private System.Windows.Forms.Timer timerChat5;
         private System.Windows.Forms.Timer timerChat6;
         private System.Windows.Forms.Timer timerChat7;
     }

@@ -264,7 +264,7 @@ namespace BraneRen
             }
         }
 
-        private void chatTextArea8_LinkClicked(object sender, LinkClickedEventArgs e)
+        private void chatTextArea7_LinkClicked(object sender, LinkClickedEventArgs e)
         {
             bool chck = settingsMethod.IsYoutubeLink(e.LinkText);
 
@@ -625,40 +625,40 @@ namespace BraneRen
         /// <summary>
         /// Ctrl+O opens the smiley list for the message box that belongs to the selected tab.
         /// </summary>
-        private void joinChannelBtn4_KeyDown(object sender, KeyEventArgs e)
+        private void tabControl1_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.O)
             {
 
-                if (joinChannelBtn4.SelectedTab == tabPage1)
+                if (tabControl1.SelectedTab == tabPage1)
                 {
                     TextBoxCurrent = "msgBox";
                 }
-                else if (joinChannelBtn4.SelectedTab == tabPage2)
+                else if (tabControl1.SelectedTab == tabPage2)
                 {
                     TextBoxCurrent = "msgBox2";
                 }
-                else if (joinChannelBtn4.SelectedTab == tabPage3)
+                else if (tabControl1.SelectedTab == tabPage3)
                 {
                     TextBoxCurrent = "msgBox3";
                 }
-                else if (joinChannelBtn4.SelectedTab == tabPage4)
+                else if (tabControl1.SelectedTab == tabPage4)
                 {
                     TextBoxCurrent = "chatTextBox4";
                 }
-                else if (joinChannelBtn4.SelectedTab == tabPage5)
+                else if (tabControl1.SelectedTab == tabPage5)
                 {
                     TextBoxCurrent = "chatTextBox5";
                 }
-                else if (joinChannelBtn4.SelectedTab == tabPage6)
+                else if (tabControl1.SelectedTab == tabPage6)
                 {
                     TextBoxCurrent = "chatTextBox6";
                 }
-                else if (joinChannelBtn4.SelectedTab == tabPage7)
+                else if (tabControl1.SelectedTab == tabPage7)
                 {
                     TextBoxCurrent = "chatTextBox7";
                 }
-                else if (joinChannelBtn4.SelectedTab == tabPage8)
+                else if (tabControl1.SelectedTab == tabPage8)
                 {
                     TextBoxCurrent = "pmTextBox";
                 }
@@ -1217,7 +1217,7 @@ namespace BraneRen
 
         }
 
-        private void s_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void speakerIcon_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             settingsPanel.Visible = true;
         }

@@ -998,7 +998,7 @@ namespace BraneRen
             }
 
             uIfunctions.AddToChatWindow("PM FROM " + e.From + ": " + e.Message, pmChatAreaBox);
-            if (joinChannelBtn4.SelectedTab != tabPage8)
+            if (tabControl1.SelectedTab != tabPage8)
             { SetTabHeader(tabPage8, Color.LimeGreen); }
         }
         private void client_NoticeMessage(object sender, NoticeMessageEventArgs e)
@@ -1052,7 +1052,7 @@ namespace BraneRen
                 uIfunctions.AddToChatWindow(e.From + " [ " + DateTime.Now.ToShortTimeString() + " ]  : " + e.Message, chatTextArea);
                 // The header turns green only when the tab is in the background; the selected tab
                 // is left as it is.
-                if (joinChannelBtn4.SelectedTab != tabPage1)
+                if (tabControl1.SelectedTab != tabPage1)
                 { SetTabHeader(tabPage1, Color.LimeGreen); }
 
             }
@@ -1060,38 +1060,38 @@ namespace BraneRen
             {
                 uIfunctions.AddToChatWindow(e.From + " [ " + DateTime.Now.ToShortTimeString() + " ]  : " + e.Message, chatAreaBox2);
 
-                if (joinChannelBtn4.SelectedTab != tabPage2)
+                if (tabControl1.SelectedTab != tabPage2)
                 { SetTabHeader(tabPage2, Color.LimeGreen); }
             }
             if (e.Channel.ToLower() == c3)
             {
                 uIfunctions.AddToChatWindow(e.From + " [ " + DateTime.Now.ToShortTimeString() + " ]  : " + e.Message, chatTextArea3);
 
-                if (joinChannelBtn4.SelectedTab != tabPage3)
+                if (tabControl1.SelectedTab != tabPage3)
                 { SetTabHeader(tabPage3, Color.LimeGreen); }
             }
             if (e.Channel.ToLower() == c4)
             {
                 uIfunctions.AddToChatWindow(e.From + " [ " + DateTime.Now.ToShortTimeString() + " ]  : " + e.Message, chatTextArea4);
-                if (joinChannelBtn4.SelectedTab != tabPage4)
+                if (tabControl1.SelectedTab != tabPage4)
                 { SetTabHeader(tabPage4, Color.LimeGreen); }
             }
             if (e.Channel.ToLower() == c5)
             {
                 uIfunctions.AddToChatWindow(e.From + " [ " + DateTime.Now.ToShortTimeString() + " ]  : " + e.Message, chatTextArea5);
-                if (joinChannelBtn4.SelectedTab != tabPage5)
+                if (tabControl1.SelectedTab != tabPage5)
                 { SetTabHeader(tabPage5, Color.LimeGreen); }
             }
             if (e.Channel.ToLower() == c6)
             {
                 uIfunctions.AddToChatWindow(e.From + " [ " + DateTime.Now.ToShortTimeString() + " ]  : " + e.Message, chatTextArea6);
-                if (joinChannelBtn4.SelectedTab != tabPage6)
+                if (tabControl1.SelectedTab != tabPage6)
                 { SetTabHeader(tabPage6, Color.LimeGreen); }
             }
             if (e.Channel.ToLower() == c7)
             {
-                uIfunctions.AddToChatWindow(e.From + " [ " + DateTime.Now.ToShortTimeString() + " ]  : " + e.Message, chatTextArea8);
-                if (joinChannelBtn4.SelectedTab != tabPage7)
+                uIfunctions.AddToChatWindow(e.From + " [ " + DateTime.Now.ToShortTimeString() + " ]  : " + e.Message, chatTextArea7);
+                if (tabControl1.SelectedTab != tabPage7)
                 { SetTabHeader(tabPage7, Color.LimeGreen); }
             }
             // The "NewMessage" app setting holds either the literal NONE or a sound file path. A

@@ -68,7 +68,7 @@ namespace BraneRen.Tests
                 Connect(ui, me, "#start");
                 Assert.Equal("#start", ui.Get<TabPage>("tabPage1").Text);
                 Assert.Equal("#start", ui.Get<Label>("labChan1").Text);
-                Assert.True(ui.Get<TabControl>("joinChannelBtn4").Enabled);
+                Assert.True(ui.Get<TabControl>("tabControl1").Enabled);
                 Assert.True(ui.Pump(() => ui.Get<RichTextBox>("infoTextArea").Text.Contains(" 001 " + me)));
                 Assert.Equal(me, Ui.Saved("PastNickName"));
                 Assert.Equal("#start", Ui.Saved("CurrentChannel"));
@@ -76,7 +76,7 @@ namespace BraneRen.Tests
                 ui.Menu("disconnectToolStripMenuItem");
                 Assert.Equal("C o n n e c t", ui.Get<Button>("conBtn").Text);
                 Assert.False(ui.Get<IrcClient>("client").Connected);
-                Assert.False(ui.Get<TabControl>("joinChannelBtn4").Enabled);
+                Assert.False(ui.Get<TabControl>("tabControl1").Enabled);
 
                 // Opening the panel again fills it from the saved settings.
                 ui.Get<TextBox>("nickBox").Text = "";
@@ -120,7 +120,7 @@ namespace BraneRen.Tests
                     Assert.True(ui.Pump(() => ui.Get<Label>("numUsersLab1").Text == "No: 2"));
 
                     // A message in a background tab turns its header green; clicking it resets it.
-                    TabControl tabs = ui.Get<TabControl>("joinChannelBtn4");
+                    TabControl tabs = ui.Get<TabControl>("tabControl1");
                     tabs.SelectedTab = ui.Get<TabPage>("tabPage8");
                     other.SendMessage("#talk", "hello there");
                     RichTextBox chat = ui.Get<RichTextBox>("chatTextArea");
@@ -184,7 +184,7 @@ namespace BraneRen.Tests
             {
                 string me = Nick("tab");
                 Connect(ui, me, "#home");
-                ui.Get<TabControl>("joinChannelBtn4").SelectedTab = ui.Get<TabPage>("tabPage3");
+                ui.Get<TabControl>("tabControl1").SelectedTab = ui.Get<TabPage>("tabPage3");
 
                 foreach (string refused in new[] { "two words", "", "#HOME" })
                 {
@@ -218,9 +218,9 @@ namespace BraneRen.Tests
                 Assert.True(ui.Pump(() => ui.Get<RichTextBox>("infoTextArea").Text.Contains("ALERT : USER LEFT " + me + " #fourth")));
 
                 // Tab 2 joins a name typed without "#", and refuses to send once left.
-                ui.Get<TabControl>("joinChannelBtn4").SelectedTab = ui.Get<TabPage>("tabPage2");
+                ui.Get<TabControl>("tabControl1").SelectedTab = ui.Get<TabPage>("tabPage2");
                 ui.Get<TextBox>("chanBox2").Text = "second";
-                ui.Click("button1");
+                ui.Click("joinChannelBtn2");
                 ListView users = ui.Get<ListView>("userList2");
                 Assert.True(ui.Pump(() => Has(users, "@" + me)));
 

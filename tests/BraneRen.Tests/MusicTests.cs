@@ -219,7 +219,7 @@ namespace BraneRen.Tests
             Ui.Run(ui =>
             {
                 GroupBox panel = ui.Get<GroupBox>("settingsPanel");
-                ui.Call("s_MouseDoubleClick", ui.Get<PictureBox>("s"), new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                ui.Call("speakerIcon_MouseDoubleClick", ui.Get<PictureBox>("speakerIcon"), new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.True(panel.Visible);
                 ComboBox devices = ui.Get<ComboBox>("hardwareDrop");
                 Assert.Equal(new[] { Device }, devices.Items.Cast<object>().Select(d => d.ToString()));

@@ -224,7 +224,7 @@ namespace BraneRen.Tests
                 Assert.False(ui.Get<GroupBox>("fontsPanel").Visible);
                 Assert.Equal("12", Ui.Saved("FontSize"));
                 Assert.Equal("DejaVu Sans", Ui.Saved("CurrentFont"));
-                foreach (string box in new[] { "chatTextArea", "chatAreaBox2", "chatTextArea3", "chatTextArea4", "chatTextArea5", "chatTextArea6", "chatTextArea8", "pmChatAreaBox" })
+                foreach (string box in new[] { "chatTextArea", "chatAreaBox2", "chatTextArea3", "chatTextArea4", "chatTextArea5", "chatTextArea6", "chatTextArea7", "pmChatAreaBox" })
                 {
                     Font font = ui.Get<RichTextBox>(box).Font;
                     Assert.Equal("DejaVu Sans 12", font.Name + " " + font.Size);

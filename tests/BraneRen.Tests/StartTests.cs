@@ -10,7 +10,7 @@ namespace BraneRen.Tests
         {
             Ui.Run(ui =>
             {
-                TabControl tabs = ui.Get<TabControl>("joinChannelBtn4");
+                TabControl tabs = ui.Get<TabControl>("tabControl1");
                 Assert.Equal(8, tabs.TabPages.Count);
                 Assert.Equal("Private-Chat", tabs.TabPages[7].Text);
                 Assert.Equal("In-Active", tabs.TabPages[0].Text);

@@ -24,8 +24,8 @@ namespace BraneRen.Tests
 
                 // Ctrl+O on the Private-Chat tab opens the list for the PM box.
                 smileys.SelectedItems.Clear();
-                ui.Get<TabControl>("joinChannelBtn4").SelectedTab = ui.Get<TabPage>("tabPage8");
-                ui.Call("joinChannelBtn4_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.O));
+                ui.Get<TabControl>("tabControl1").SelectedTab = ui.Get<TabPage>("tabPage8");
+                ui.Call("tabControl1_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.O));
                 Assert.True(smileys.Visible);
                 smileys.Items.Cast<ListViewItem>().Last().Selected = true;
                 Assert.False(smileys.Visible);
@@ -110,7 +110,7 @@ namespace BraneRen.Tests
         {
             Ui.Run(ui =>
             {
-                TabControl tabs = ui.Get<TabControl>("joinChannelBtn4");
+                TabControl tabs = ui.Get<TabControl>("tabControl1");
                 TabPage page = ui.Get<TabPage>("tabPage5");
                 ui.Call("SetTabHeader", page, Color.LimeGreen);
                 using (Bitmap picture = new Bitmap(200, 40))
