@@ -300,7 +300,7 @@ namespace BraneRen.Settings_Classes
 
         public string playFile(ref DirectSoundOut outputDevice, ref MediaFoundationReader mp3FileReader, ref VolumeWaveProvider16 VolWaveProv, ref TimeSpan duration, Timer timerTrackMonitor, Guid deviceGuid)
         {
-            string ReturendData = "";
+            string ReturnedData = "";
             try
             {
                 OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -316,7 +316,7 @@ namespace BraneRen.Settings_Classes
                 else
                 {
                     this.DisposeMusic(outputDevice, mp3FileReader);
-                    return ReturendData;
+                    return ReturnedData;
                 }
 
                 // The second argument is the DirectSound latency in milliseconds.
@@ -327,12 +327,12 @@ namespace BraneRen.Settings_Classes
 
                 // Whole total minutes and seconds, not zero-padded, so 3:07 reads "3 : 7". The file
                 // name is appended after a '$' separator.
-                ReturendData = (int)duration.TotalMinutes + " : " + duration.Seconds;
+                ReturnedData = (int)duration.TotalMinutes + " : " + duration.Seconds;
 
 
                 timerTrackMonitor.Enabled = true;
 
-                ReturendData = ReturendData + "$" + openFileDialog.SafeFileName;
+                ReturnedData = ReturnedData + "$" + openFileDialog.SafeFileName;
 
                 // NAudio requires Init before Play.
                 outputDevice.Init(VolWaveProv);
@@ -345,7 +345,7 @@ namespace BraneRen.Settings_Classes
                 MessageBox.Show("Please make sure you have selected a valid output audio device - " + ex.Message);
             }
 
-            return ReturendData;
+            return ReturnedData;
 
         }
 

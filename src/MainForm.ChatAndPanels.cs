@@ -30,10 +30,10 @@ namespace BraneRen
                     nickBox.Text = past_nick_name;
                 }
                 //get last used port
-                string ip = settingsMethod.GetAppsettings("CurrentIRCPort");
-                if (!string.IsNullOrWhiteSpace(ip))
+                string port = settingsMethod.GetAppsettings("CurrentIRCPort");
+                if (!string.IsNullOrWhiteSpace(port))
                 {
-                    portBox.Text = ip;
+                    portBox.Text = port;
                 }
                 // get last used server
                 string past_server = settingsMethod.GetAppsettings("CurrentServerUrl");

@@ -25,7 +25,7 @@ namespace BraneRen
         private MediaFoundationReader reader;
         private VolumeWaveProvider16 pcm;
         private TimeSpan duration;
-        private Guid idHere;
+        private Guid outputDeviceGuid;
         private float origSystemVol;
         private float val;
         private bool paused = false;
@@ -71,7 +71,7 @@ namespace BraneRen
             {
                 hardwareDrop.SelectedIndex = 0;
             }
-            Guid.TryParse(settingsMethod.GetAppsettings("SetAudioDevice"), out idHere);
+            Guid.TryParse(settingsMethod.GetAppsettings("SetAudioDevice"), out outputDeviceGuid);
             if (hardwareDrop.SelectedIndex > -1)
             {
                 HardwareValidate();

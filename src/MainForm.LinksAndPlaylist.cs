@@ -979,9 +979,9 @@ namespace BraneRen
 
             }
 
-            string trackTimeAndNamer = "";
+            string trackTimeAndName = "";
             // A new output is created for each track on the chosen device, with 300 ms latency.
-            output = new DirectSoundOut(idHere, 300);
+            output = new DirectSoundOut(outputDeviceGuid, 300);
 
 
             // Plays the item after prevSongIndex. At the end of the list nothing plays and the
@@ -994,21 +994,21 @@ namespace BraneRen
 
                 // SubItems[0] is the item's own text, which holds the full file path added by the
                 // playlist loaders.
-                var path2 = trackItem.SubItems[0].Text;
+                var path = trackItem.SubItems[0].Text;
 
-               reader = new MediaFoundationReader(path2);
+               reader = new MediaFoundationReader(path);
 
 
                 pcm = new VolumeWaveProvider16(reader);
 
                 duration = reader.TotalTime;
 
-                string minutess = Convert.ToInt32(Math.Floor(duration.TotalMinutes)).ToString();
+                string minutes = Convert.ToInt32(Math.Floor(duration.TotalMinutes)).ToString();
                 string seconds = duration.Seconds.ToString();
 
-                if(minutess.ToString().Length < 2)
+                if(minutes.ToString().Length < 2)
                 {
-                    minutess = "0" + duration.Minutes.ToString();
+                    minutes = "0" + duration.Minutes.ToString();
                 }
 
                 if (seconds.Length < 2)
@@ -1016,17 +1016,17 @@ namespace BraneRen
                     seconds = "0" + seconds;
                 }
 
-                trackTimeAndNamer = minutess + ":" + seconds;
+                trackTimeAndName = minutes + ":" + seconds;
 
                 // Slider range in whole seconds. For example, 3:25 gives 205, and 1:10:05 gives 4205.
-                int totalRanger = Convert.ToInt32(Math.Floor(duration.TotalMinutes)) * 60 + duration.Seconds;
+                int totalRange = Convert.ToInt32(Math.Floor(duration.TotalMinutes)) * 60 + duration.Seconds;
 
-                mediaSlider1.Maximum = (totalRanger);
+                mediaSlider1.Maximum = (totalRange);
 
 
                 // Time and song name are joined with '$' and split again below at the first '$'
                 // only, so a name containing '$' shows whole.
-                trackTimeAndNamer += "$" + trackItem.SubItems[2].Text;
+                trackTimeAndName += "$" + trackItem.SubItems[2].Text;
 
                 // Init must run before Play, and volWaveSet runs between them so the first audible
                 // samples already use the chosen volume.
@@ -1054,7 +1054,7 @@ namespace BraneRen
                 AudioTimer.Enabled = true;
 
                 string[] splits;
-                splits = trackTimeAndNamer.Split(new[] { '$' }, 2).ToArray();
+                splits = trackTimeAndName.Split(new[] { '$' }, 2).ToArray();
 
                 timeLab.Text = splits[0];
 
@@ -1253,10 +1253,10 @@ namespace BraneRen
 
 
                     }
-                    string trackTimeAndNamer = "";
+                    string trackTimeAndName = "";
                     // A new output is created for each track on the chosen device, with 300 ms
                     // latency.
-                    output = new DirectSoundOut(idHere, 300);
+                    output = new DirectSoundOut(outputDeviceGuid, 300);
 
                     var trackItem = musicList.SelectedItems[0];
 
@@ -1284,7 +1284,7 @@ namespace BraneRen
                         seconds = "0" + seconds;
                     }
 
-                    trackTimeAndNamer = minutes + ":" + seconds;
+                    trackTimeAndName = minutes + ":" + seconds;
 
                     // Slider range in whole seconds, rounded from TotalSeconds. For example, 205.6
                     // s gives 206.
@@ -1292,7 +1292,7 @@ namespace BraneRen
 
                     mediaSlider1.Maximum = (totalRange);
 
-                    trackTimeAndNamer += "$" + trackItem.SubItems[2].Text;
+                    trackTimeAndName += "$" + trackItem.SubItems[2].Text;
                     output.Init(pcm);
 
 
@@ -1323,7 +1323,7 @@ namespace BraneRen
                     
 
 
-                    splits = trackTimeAndNamer.Split(new[] { '$' }, 2).ToArray();
+                    splits = trackTimeAndName.Split(new[] { '$' }, 2).ToArray();
 
                     timeLab.Text = splits[0];
 
@@ -1343,7 +1343,7 @@ namespace BraneRen
         private void mediaSlider1_Scroll(object sender, ScrollEventArgs e)
         {
             sliderWorking = true;
-            int totalAmount2 = mediaSlider1.Value;
+            int currentPosition = mediaSlider1.Value;
 
             if (reader != null)
             {
@@ -1352,29 +1352,29 @@ namespace BraneRen
                 // average bytes per second. For 44.1 kHz, 16-bit stereo that rate is 176400, so
                 // slider value 30 seeks to byte 5292000. The slider range must therefore be in
                 // whole seconds, as both playback paths set it.
-                reader.Seek(reader.WaveFormat.AverageBytesPerSecond * totalAmount2, SeekOrigin.Begin);
+                reader.Seek(reader.WaveFormat.AverageBytesPerSecond * currentPosition, SeekOrigin.Begin);
 
             }
         }
 
         /// <summary>
         /// Finds the DirectSound device whose description equals the selected endpoint's friendly
-        /// name and stores its Guid for new outputs. If none matches, idHere keeps its previous
-        /// value.
+        /// name and stores its Guid for new outputs. If none matches, outputDeviceGuid keeps its
+        /// previous value.
         /// </summary>
         private void HardwareValidate()
         {
 
             int hardwareDrSelect = hardwareDrop.SelectedIndex;
         
-            var methodElement = (MMDevice)hardwareDrop.SelectedItem;
+            var selectedDevice = (MMDevice)hardwareDrop.SelectedItem;
 
             foreach (DirectSoundDeviceInfo device in DirectSoundOut.Devices)
             {
-                if (methodElement.FriendlyName == device.Description)
+                if (selectedDevice.FriendlyName == device.Description)
                 {
 
-                    this.idHere = device.Guid;
+                    this.outputDeviceGuid = device.Guid;
 
                     // Restores the selection index that was read on entry.
                     hardwareDrop.SelectedIndex = hardwareDrSelect;

@@ -43,9 +43,9 @@ namespace BraneRen
 
                     string timeToEnd = string.Empty;
 
-                    // The output is created on the device id in idHere with 300 ms latency, so a
-                    // device saved through applyBtn_Click applies from the next new track on.
-                    this.output = new DirectSoundOut(this.idHere, 300);
+                    // The output is created on the device id in outputDeviceGuid with 300 ms latency,
+                    // so a device saved through applyBtn_Click applies from the next new track on.
+                    this.output = new DirectSoundOut(this.outputDeviceGuid, 300);
 
                     ListViewItem itm = this.musicList.SelectedItems[0];
 
@@ -103,8 +103,8 @@ namespace BraneRen
                     // row's highlight is reset to the list background.
                     if (this.prevSongIndex > -1)
                     {
-                        ListViewItem previewItem = this.musicList.Items[this.prevSongIndex];
-                        previewItem.BackColor = this.musicList.BackColor;
+                        ListViewItem previousItem = this.musicList.Items[this.prevSongIndex];
+                        previousItem.BackColor = this.musicList.BackColor;
                     }
 
                     ListViewItem itm2 = this.musicList.SelectedItems[0];
@@ -153,7 +153,7 @@ namespace BraneRen
 
                     string timeToEnd = string.Empty;
 
-                    this.output = new DirectSoundOut(this.idHere, 300);
+                    this.output = new DirectSoundOut(this.outputDeviceGuid, 300);
 
                     ListViewItem itm = this.musicList.SelectedItems[0];
 
@@ -196,8 +196,8 @@ namespace BraneRen
 
                     if (this.prevSongIndex > -1)
                     {
-                        ListViewItem previewItem = this.musicList.Items[this.prevSongIndex];
-                        previewItem.BackColor = this.musicList.BackColor;
+                        ListViewItem previousItem = this.musicList.Items[this.prevSongIndex];
+                        previousItem.BackColor = this.musicList.BackColor;
                     }
 
                     ListViewItem itm2 = this.musicList.SelectedItems[0];
@@ -221,13 +221,13 @@ namespace BraneRen
         {
             try
             {
-                // Saves both the device name and the id in idHere. HardwareValidate then runs only
-                // after both saves succeed; a failure on either shows the message and keeps the
-                // panel open.
+                // Saves both the device name and the id in outputDeviceGuid. HardwareValidate then
+                // runs only after both saves succeed; a failure on either shows the message and
+                // keeps the panel open.
                 string nameSave = this.settingsMethod.UpdateSetting(
                     "SetAudioDeviceName",
                     this.hardwareDrop.SelectedItem.ToString());
-                string idSave = this.settingsMethod.UpdateSetting("SetAudioDevice", this.idHere.ToString());
+                string idSave = this.settingsMethod.UpdateSetting("SetAudioDevice", this.outputDeviceGuid.ToString());
 
                 MessageBox.Show("Settings saved successfully");
                 this.HardwareValidate();

@@ -230,12 +230,12 @@ namespace BraneRen.Tests
                 Assert.Equal(Device, Ui.Saved("SetAudioDeviceName"));
                 Guid saved = Guid.Parse(Ui.Saved("SetAudioDevice"));
                 Assert.NotEqual(Guid.Empty, saved);
-                Assert.Equal(ui.Get<Guid>("idHere"), saved);
+                Assert.Equal(ui.Get<Guid>("outputDeviceGuid"), saved);
 
                 ui.Form.Dispose();
                 ui.Form = new MainForm();
                 Assert.Equal(Device, ui.Get<ComboBox>("hardwareDrop").SelectedItem.ToString());
-                Assert.Equal(saved, ui.Get<Guid>("idHere"));
+                Assert.Equal(saved, ui.Get<Guid>("outputDeviceGuid"));
             });
         }
 
@@ -348,7 +348,7 @@ namespace BraneRen.Tests
                 Timer monitor = new Timer();
                 // DirectSoundOut is also a type of NAudio.Core here, so the call goes through
                 // reflection; its ref arguments come back in the array.
-                object[] args = { null, null, null, TimeSpan.Zero, monitor, ui.Get<Guid>("idHere") };
+                object[] args = { null, null, null, TimeSpan.Zero, monitor, ui.Get<Guid>("outputDeviceGuid") };
                 Func<string> play = () => (string)typeof(AudioHelper).GetMethod("playFile").Invoke(auds, args);
                 Func<object, PlaybackState> state = o => (PlaybackState)o.GetType().GetProperty("PlaybackState").GetValue(o);
                 ui.Chosen = Track("First Tone");
