@@ -390,14 +390,10 @@ namespace BraneRen.Settings_Classes
 
         public float getOriginalvolume(ComboBox comboBoxSelectedDevice)
         {
-            float originalVal = 0;
-
             MMDevice device = ((MMDevice)comboBoxSelectedDevice.SelectedItem);
 
             // The scalar runs from 0.0 to 1.0.
-            originalVal = device.AudioEndpointVolume.MasterVolumeLevelScalar;
-
-            return originalVal;
+            return device.AudioEndpointVolume.MasterVolumeLevelScalar;
         }
 
         public string PCSpeakerCenterUnMuted(ComboBox comboBoxSelectedDevice, float originalVal)
@@ -409,9 +405,7 @@ namespace BraneRen.Settings_Classes
             device.AudioEndpointVolume.Channels[0].VolumeLevelScalar = originalVal;
             device.AudioEndpointVolume.MasterVolumeLevelScalar = originalVal;
 
-            string ReturnedData = "CENTER PLAYBACK";
-
-            return ReturnedData;
+            return "CENTER PLAYBACK";
         }
 
         public string PCSpeakerRightMute(ComboBox comboBoxSelectedDevice)
@@ -423,9 +417,7 @@ namespace BraneRen.Settings_Classes
             device.AudioEndpointVolume.Channels[0].VolumeLevelScalar = device.AudioEndpointVolume.MasterVolumeLevelScalar;
             device.AudioEndpointVolume.Channels[1].VolumeLevelScalar = 0;
 
-            string ReturnedData = "Right Muted";
-
-            return ReturnedData;
+            return "Right Muted";
         }
 
         public string PCSpeakerLeftMute(ComboBox comboBoxSelectedDevice)
@@ -435,9 +427,7 @@ namespace BraneRen.Settings_Classes
             device.AudioEndpointVolume.Channels[1].VolumeLevelScalar = device.AudioEndpointVolume.MasterVolumeLevelScalar;
             device.AudioEndpointVolume.Channels[0].VolumeLevelScalar = 0;
 
-            string ReturnedData = "Left Muted";
-
-            return ReturnedData;
+            return "Left Muted";
         }
 
         public string PCVolumeUp(ComboBox comboBoxSelectedDevice)
@@ -483,8 +473,6 @@ namespace BraneRen.Settings_Classes
         {
             string variableReturned = "";
 
-            VolWaveProv.Volume = VolWaveProv.Volume;
-
             // Volume moves in steps of 0.1. At or below 0 it is left unchanged and "0.0" is
             // returned.
             if (VolWaveProv.Volume > 0)
@@ -503,8 +491,6 @@ namespace BraneRen.Settings_Classes
         public string WaveVolumeUp(VolumeWaveProvider16 VolWaveProv)
         {
             string variableReturned = "";
-
-            VolWaveProv.Volume = VolWaveProv.Volume;
 
             // At 1.0 or above the volume is left unchanged, and that volume is returned.
             if (VolWaveProv.Volume < 1.0)
@@ -539,27 +525,21 @@ namespace BraneRen.Settings_Classes
             int L = ((int)Math.Round(device.AudioMeterInformation.PeakValues[0] * 100)) - j;
             int C = ((int)Math.Round(device.AudioMeterInformation.PeakValues[1] * 100)) - k;
 
-            string ReturnedData = R + "$" + L + "$" + C;
-
-            return ReturnedData;
+            return R + "$" + L + "$" + C;
         }
 
         public string MeterRead(MMDevice dev)
         {
-            MMDevice device = (dev);
-
             Random rnd = new Random();
             int i = rnd.Next(1, 7);
             int j = rnd.Next(3, 8);
             int k = rnd.Next(3, 8);
 
-            int R = ((int)Math.Round(device.AudioMeterInformation.MasterPeakValue * 100)) - i;
-            int L = ((int)Math.Round(device.AudioMeterInformation.PeakValues[0] * 100)) - j;
-            int C = ((int)Math.Round(device.AudioMeterInformation.PeakValues[1] * 100)) - k;
+            int R = ((int)Math.Round(dev.AudioMeterInformation.MasterPeakValue * 100)) - i;
+            int L = ((int)Math.Round(dev.AudioMeterInformation.PeakValues[0] * 100)) - j;
+            int C = ((int)Math.Round(dev.AudioMeterInformation.PeakValues[1] * 100)) - k;
 
-            string ReturnedData = R + "$" + L + "$" + C;
-
-            return ReturnedData;
+            return R + "$" + L + "$" + C;
         }
 
         public string trackTimeSofar(MediaFoundationReader mp3FileReader)
@@ -597,9 +577,7 @@ namespace BraneRen.Settings_Classes
         {
             var extensions = new List<string> { ".mp3", ".wma" , ".m4a", "mp4" };
             // EndsWith is case-sensitive, so names with upper-case extensions are left out.
-            var files = Directory.GetFiles(dir, "*.*", SearchOption.AllDirectories).Where(s => extensions.Any(e => s.EndsWith(e))).ToList();
-
-            return files;
+            return Directory.GetFiles(dir, "*.*", SearchOption.AllDirectories).Where(s => extensions.Any(e => s.EndsWith(e))).ToList();
         }
     }
 
@@ -771,20 +749,19 @@ namespace BraneRen.Tool_Functions
             // the copy shown locally.
             client.SendMessage(userNick, message);
             message = "TO - " + userNick.ToUpper() + " - [ " + DateTime.Now.ToShortTimeString() + " ]  : " + message;
-            RichTextBox rtb = richTextBoxName;
             if (message.StartsWith("TO - "))
             {
-                int startIndex = rtb.TextLength;
-                rtb.AppendText(message + "\n");
-                rtb.SelectionStart = startIndex;
-                rtb.SelectionLength = message.Length;
-                rtb.SelectionColor = Color.Yellow;
-                rtb.ScrollToCaret();
+                int startIndex = richTextBoxName.TextLength;
+                richTextBoxName.AppendText(message + "\n");
+                richTextBoxName.SelectionStart = startIndex;
+                richTextBoxName.SelectionLength = message.Length;
+                richTextBoxName.SelectionColor = Color.Yellow;
+                richTextBoxName.ScrollToCaret();
             }
             else
             {
-                rtb.AppendText(message + "\n");
-                rtb.ScrollToCaret();
+                richTextBoxName.AppendText(message + "\n");
+                richTextBoxName.ScrollToCaret();
             }
         }
 

@@ -596,12 +596,12 @@ namespace BraneRen
         private void msgBox_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            // Character 13 is Enter, which sends the line. Blank lines are not sent.
-            if (e.KeyChar == (char)13)
+            // Enter sends the line. Blank lines are not sent.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!string.IsNullOrWhiteSpace(msgBox.Text))
                 {
-                   string current_channel = labChan1.Text.ToString();
+                   string current_channel = labChan1.Text;
                    uIfunctions.SendMsgToChannel(current_channel, msgBox, chatTextArea, client);
                 }
             }
@@ -610,7 +610,7 @@ namespace BraneRen
 
         private void msgBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // A join button still reading "J o i n" means this tab has no channel joined, so
                 // nothing is sent.
@@ -628,7 +628,7 @@ namespace BraneRen
         private void msgBox3_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (joinChannelBtn3.Text != "J o i n")
                 {
@@ -714,7 +714,7 @@ namespace BraneRen
 
         private void sendChatBtn3_Click(object sender, EventArgs e)
         {
-            string current_channel = labChan3.Text.ToString();
+            string current_channel = labChan3.Text;
             uIfunctions.SendMsgToChannel(current_channel, msgBox3, chatTextArea3, client);
         }
 
@@ -746,7 +746,7 @@ namespace BraneRen
                 {
                     foreach (string channel in channels)
                     {
-                        var leaveRoom = await client.SendServerAsync("NAMES #" + channel.TrimStart('#'));
+                        await client.SendServerAsync("NAMES #" + channel.TrimStart('#'));
                     }
 
 
@@ -838,7 +838,7 @@ namespace BraneRen
 
         private void sendChatBtn4_Click(object sender, EventArgs e)
         {
-            string current_channel = labChan4.Text.ToString();
+            string current_channel = labChan4.Text;
             uIfunctions.SendMsgToChannel(current_channel, chatTextBox4, chatTextArea4, client);
         }
 
@@ -849,13 +849,13 @@ namespace BraneRen
 
         private void sendChatBtn5_Click(object sender, EventArgs e)
         {
-            string current_channel = labChan5.Text.ToString();
+            string current_channel = labChan5.Text;
             uIfunctions.SendMsgToChannel(current_channel, chatTextBox5, chatTextArea5, client);
         }
 
         private void sendChatBtn6_Click(object sender, EventArgs e)
         {
-            string current_channel = labChan6.Text.ToString();
+            string current_channel = labChan6.Text;
             uIfunctions.SendMsgToChannel(current_channel, chatTextBox6, chatTextArea6, client);
         }
 
@@ -886,8 +886,7 @@ namespace BraneRen
             // Only the first selected item is used when several are selected.
             if (intselectedindex >= 0)
             {
-                string text = userList.Items[intselectedindex].Text;
-                userName = text;
+                userName = userList.Items[intselectedindex].Text;
             }
             // The "@" prefix is removed before "+", so "@+nick" becomes "nick". "+@nick" only
             // loses the "+" and becomes "@nick".
@@ -927,7 +926,7 @@ namespace BraneRen
 
         private void sendChatBtn7_Click(object sender, EventArgs e)
         {
-            string current_channel = labChan7.Text.ToString();
+            string current_channel = labChan7.Text;
             uIfunctions.SendMsgToChannel(current_channel, chatTextBox7, chatTextArea7, client);
         }
 
@@ -972,11 +971,11 @@ namespace BraneRen
 
         private void chatTextBox4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!string.IsNullOrWhiteSpace(chatTextBox4.Text))
                 {
-                    string current_channel = labChan4.Text.ToString();
+                    string current_channel = labChan4.Text;
                     uIfunctions.SendMsgToChannel(current_channel, chatTextBox4, chatTextArea4, client);
                 }
             }
@@ -984,11 +983,11 @@ namespace BraneRen
 
         private void chatTextBox5_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!string.IsNullOrWhiteSpace(chatTextBox5.Text))
                 {
-                    string current_channel = labChan5.Text.ToString();
+                    string current_channel = labChan5.Text;
                     uIfunctions.SendMsgToChannel(current_channel, chatTextBox5, chatTextArea5, client);
                 }
             }
@@ -996,11 +995,11 @@ namespace BraneRen
 
         private void chatTextBox6_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!string.IsNullOrWhiteSpace(chatTextBox6.Text))
                 {
-                    string current_channel = labChan6.Text.ToString();
+                    string current_channel = labChan6.Text;
                     uIfunctions.SendMsgToChannel(current_channel, chatTextBox6, chatTextArea6, client);
                 }
             }
@@ -1008,11 +1007,11 @@ namespace BraneRen
 
         private void chatTextBox7_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!string.IsNullOrWhiteSpace(chatTextBox7.Text))
                 {
-                    string current_channel = labChan7.Text.ToString();
+                    string current_channel = labChan7.Text;
                     uIfunctions.SendMsgToChannel(current_channel, chatTextBox7, chatTextArea7, client);
                 }
             }
@@ -1024,7 +1023,7 @@ namespace BraneRen
         /// </summary>
         private void pmTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!string.IsNullOrWhiteSpace(pmTextBox.Text))
                 {
@@ -1130,9 +1129,7 @@ namespace BraneRen
                 int intselectedindex = listBox2.SelectedIndices[0];
                 if (intselectedindex >= 0)
                 {
-                    string text = (string)listBox2.GetItemText(listBox2.SelectedItem);
-
-                    actionSelected = text;
+                    actionSelected = listBox2.GetItemText(listBox2.SelectedItem);
                     string windows_font = comboBox2.Text;
                     string Ssize = comboBox1.Text;
                     // The size is stored first. The font name is stored only when that write

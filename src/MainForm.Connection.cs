@@ -164,7 +164,7 @@ namespace BraneRen
         /// </summary>
         private void conBtn_Click(object sender, EventArgs e)
         {
-            nickBox_KeyPress(nickBox, new KeyPressEventArgs((char)13));
+            nickBox_KeyPress(nickBox, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         private void joinChannelBtn2_Click(object sender, EventArgs e)

@@ -344,11 +344,10 @@ namespace BraneRen
         private void youtubeSearchBox_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            // Char 13 is the Enter key.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
-                if (!string.IsNullOrWhiteSpace(youtubeSearchBox.Text.ToString()))
+                if (!string.IsNullOrWhiteSpace(youtubeSearchBox.Text))
                 {
                     timer1.Enabled = true;
                     timer1.Start();
@@ -385,7 +384,7 @@ namespace BraneRen
 
         private void serverTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 try
                 {
@@ -522,8 +521,7 @@ namespace BraneRen
                     int indexCount = smileyList.SelectedIndices[0];
                     if (indexCount >= 0)
                     {
-                        string smileyTxt = smileyList.Items[indexCount].Text;
-                        check = smileyTxt;
+                        check = smileyList.Items[indexCount].Text;
                         smileyList.Visible = false;
                     }
 
@@ -674,7 +672,7 @@ namespace BraneRen
 
         private void nickBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 connectingLoader.Visible = true;
 
@@ -726,18 +724,14 @@ namespace BraneRen
             if (browserDialog.SelectedPath.Length > 0)
             {
 
-                List<String> newResults = new List<String>();
-                newResults = auds.GetAllFilesInDirectory(browserDialog.SelectedPath);
+                List<String> newResults = auds.GetAllFilesInDirectory(browserDialog.SelectedPath);
 
-                int newtotalNumb = newResults.Count;
                 // Numbering continues from the current item count, so appended songs follow the
                 // existing ones.
                 int newNumbCount = musicList.Items.Count;
                 foreach (string filePath in newResults)
                 {
                     newNumbCount++;
-                    int xCount = 0;
-                    xCount++;
                     if (filePath != "")
                     {
 
@@ -824,8 +818,6 @@ namespace BraneRen
                 foreach (string filePath in openDialog.FileNames)
                 {
                     newNumbCount++;
-                    int countX = 0;
-                    countX++;
 
                     if (filePath != "")
                     {
@@ -927,7 +919,7 @@ namespace BraneRen
                 // bar's range throw and are ignored, so the bars keep their last values.
                 meterVals = auds.MeterReadings(hardwareDrop);
                 string[] splits;
-                splits = meterVals.Split('$').ToArray();
+                splits = meterVals.Split('$');
 
                 int middle = Convert.ToInt32(splits[0]);
                 int left = Convert.ToInt32(splits[1]);
@@ -1006,7 +998,7 @@ namespace BraneRen
                 string minutes = Convert.ToInt32(Math.Floor(duration.TotalMinutes)).ToString();
                 string seconds = duration.Seconds.ToString();
 
-                if(minutes.ToString().Length < 2)
+                if(minutes.Length < 2)
                 {
                     minutes = "0" + duration.Minutes.ToString();
                 }
@@ -1021,7 +1013,7 @@ namespace BraneRen
                 // Slider range in whole seconds. For example, 3:25 gives 205, and 1:10:05 gives 4205.
                 int totalRange = Convert.ToInt32(Math.Floor(duration.TotalMinutes)) * 60 + duration.Seconds;
 
-                mediaSlider1.Maximum = (totalRange);
+                mediaSlider1.Maximum = totalRange;
 
 
                 // Time and song name are joined with '$' and split again below at the first '$'
@@ -1039,12 +1031,10 @@ namespace BraneRen
                     prevMuItem.BackColor = musicList.BackColor;
 
                 }
-                ListViewItem xMusicItem;
-                xMusicItem = musicList.Items[prevSongIndex + 1];
                 // prevSongIndex now points at the track being played, so the next automatic
                 // advance moves one row further.
-                prevSongIndex = xMusicItem.Index;
-                xMusicItem.BackColor = System.Drawing.Color.Black;
+                prevSongIndex = trackItem.Index;
+                trackItem.BackColor = System.Drawing.Color.Black;
 
                 volWaveSet();
 
@@ -1054,7 +1044,7 @@ namespace BraneRen
                 AudioTimer.Enabled = true;
 
                 string[] splits;
-                splits = trackTimeAndName.Split(new[] { '$' }, 2).ToArray();
+                splits = trackTimeAndName.Split(new[] { '$' }, 2);
 
                 timeLab.Text = splits[0];
 
@@ -1081,13 +1071,13 @@ namespace BraneRen
             {
                 string[] splits;
 
-                splits = auds.trackTimeSofar(reader).Split(',').ToArray();
+                splits = auds.trackTimeSofar(reader).Split(',');
 
 
 
                 // splits[0] holds the elapsed time as "m:s", the minutes counted past the hour
                 // once hourYes is set. Only the part before the first comma is used.
-                string[] getMin = splits[0].Split(':').ToArray();
+                string[] getMin = splits[0].Split(':');
 
                 int total = 0;
                 string getRealTime = "";
@@ -1274,7 +1264,7 @@ namespace BraneRen
                     string minutes = Convert.ToInt32(Math.Floor(duration.TotalMinutes)).ToString();
                     string seconds = duration.Seconds.ToString();
 
-                    if (minutes.ToString().Length < 2)
+                    if (minutes.Length < 2)
                     {
                         minutes = "0" + duration.Minutes.ToString();
                     }
@@ -1290,7 +1280,7 @@ namespace BraneRen
                     // s gives 206.
                     int totalRange = Convert.ToInt32(duration.TotalSeconds);
 
-                    mediaSlider1.Maximum = (totalRange);
+                    mediaSlider1.Maximum = totalRange;
 
                     trackTimeAndName += "$" + trackItem.SubItems[2].Text;
                     output.Init(pcm);
@@ -1307,7 +1297,6 @@ namespace BraneRen
 
 
                     
-                    ListViewItem xMusicItem;
                     string[] splits;
                     if (prevSongIndex > -1)
                     {
@@ -1315,15 +1304,14 @@ namespace BraneRen
                         prevMuItem.BackColor = musicList.BackColor;
                       
                     }
-                    xMusicItem = musicList.SelectedItems[0];
-                    prevSongIndex = xMusicItem.Index;
-                    xMusicItem.BackColor = System.Drawing.Color.Black;
+                    prevSongIndex = trackItem.Index;
+                    trackItem.BackColor = System.Drawing.Color.Black;
                     // currentIndex holds the row after the one now playing.
-                    currentIndex = xMusicItem.Index + 1;
+                    currentIndex = trackItem.Index + 1;
                     
 
 
-                    splits = trackTimeAndName.Split(new[] { '$' }, 2).ToArray();
+                    splits = trackTimeAndName.Split(new[] { '$' }, 2);
 
                     timeLab.Text = splits[0];
 

@@ -62,7 +62,7 @@ namespace BraneRen
                     string min = Convert.ToInt32(Math.Floor(this.duration.TotalMinutes)).ToString();
                     string sec = this.duration.Seconds.ToString();
 
-                    if (min.ToString().Length < 2)
+                    if (min.Length < 2)
                     {
                         // Padding uses Minutes (0-59), not TotalMinutes. It only runs when the
                         // whole minutes are a single digit, so both agree here. For example, 3 min
@@ -107,16 +107,15 @@ namespace BraneRen
                         previousItem.BackColor = this.musicList.BackColor;
                     }
 
-                    ListViewItem itm2 = this.musicList.SelectedItems[0];
-                    this.prevSongIndex = itm2.Index;
+                    this.prevSongIndex = itm.Index;
 
-                    itm2.BackColor = Color.Black;
+                    itm.BackColor = Color.Black;
 
                     // currentIndex points to the row after the playing one, so it is one-based
                     // relative to the playing row.
-                    this.currentIndex = itm2.Index + 1;
+                    this.currentIndex = itm.Index + 1;
 
-                    string[] display = timeToEnd.Split(new[] { '$' }, 2).ToArray();
+                    string[] display = timeToEnd.Split(new[] { '$' }, 2);
 
                     this.timeLab.Text = display[0];
                     this.nowPlayingText.Text = display[1];
@@ -167,7 +166,7 @@ namespace BraneRen
                     string min = Convert.ToInt32(Math.Floor(this.duration.TotalMinutes)).ToString();
                     string sec = this.duration.Seconds.ToString();
 
-                    if (min.ToString().Length < 2)
+                    if (min.Length < 2)
                     {
                         min = "0" + this.duration.Minutes.ToString();
                     }
@@ -200,14 +199,13 @@ namespace BraneRen
                         previousItem.BackColor = this.musicList.BackColor;
                     }
 
-                    ListViewItem itm2 = this.musicList.SelectedItems[0];
-                    this.prevSongIndex = itm2.Index;
+                    this.prevSongIndex = itm.Index;
 
-                    itm2.BackColor = Color.Black;
+                    itm.BackColor = Color.Black;
 
-                    this.currentIndex = itm2.Index + 1;
+                    this.currentIndex = itm.Index + 1;
 
-                    string[] display = timeToEnd.Split(new[] { '$' }, 2).ToArray();
+                    string[] display = timeToEnd.Split(new[] { '$' }, 2);
 
                     this.timeLab.Text = display[0];
                     this.nowPlayingText.Text = display[1];
@@ -224,10 +222,10 @@ namespace BraneRen
                 // Saves both the device name and the id in outputDeviceGuid. HardwareValidate then
                 // runs only after both saves succeed; a failure on either shows the message and
                 // keeps the panel open.
-                string nameSave = this.settingsMethod.UpdateSetting(
+                this.settingsMethod.UpdateSetting(
                     "SetAudioDeviceName",
                     this.hardwareDrop.SelectedItem.ToString());
-                string idSave = this.settingsMethod.UpdateSetting("SetAudioDevice", this.outputDeviceGuid.ToString());
+                this.settingsMethod.UpdateSetting("SetAudioDevice", this.outputDeviceGuid.ToString());
 
                 MessageBox.Show("Settings saved successfully");
                 this.HardwareValidate();
@@ -439,8 +437,8 @@ namespace BraneRen
 
         private void musicList_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter (code 13) on the list plays the selected track.
-            if (e.KeyChar == (char)13)
+            // Enter on the list plays the selected track.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.JamSong();
             }

@@ -27,11 +27,10 @@ namespace BraneRen
                 // changing items during the foreach does not disturb the enumeration.
                 if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
-                    int old = ft.Index;
                     // Only the display text changes; the item's Name key is left as it was, so a
                     // ContainsKey lookup by the new nick will not find this item. The match is
                     // case-sensitive, and an entry shown as "@old" or "+old" keeps its prefix.
-                    userList1.Items[old].Text = ft.Text.Replace(e.Old, e.New);
+                    ft.Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
@@ -39,8 +38,7 @@ namespace BraneRen
             {
                 if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
-                    int old = ft.Index;
-                    userList2.Items[old].Text = ft.Text.Replace(e.Old, e.New);
+                    ft.Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
@@ -48,8 +46,7 @@ namespace BraneRen
             {
                 if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
-                    int old = ft.Index;
-                    userList3.Items[old].Text = ft.Text.Replace(e.Old, e.New);
+                    ft.Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
@@ -57,16 +54,14 @@ namespace BraneRen
             {
                 if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
-                    int old = ft.Index;
-                    userList4.Items[old].Text = ft.Text.Replace(e.Old, e.New);
+                    ft.Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
             foreach (ListViewItem ft in userList5.Items)
             {
                 if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
-                    int old = ft.Index;
-                    userList5.Items[old].Text = ft.Text.Replace(e.Old, e.New);
+                    ft.Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
@@ -74,8 +69,7 @@ namespace BraneRen
             {
                 if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
-                    int old = ft.Index;
-                    userList6.Items[old].Text = ft.Text.Replace(e.Old, e.New);
+                    ft.Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
 
@@ -83,8 +77,7 @@ namespace BraneRen
             {
                 if (ft.Text.TrimStart('@', '+') == e.Old)
                 {
-                    int old = ft.Index;
-                    userList7.Items[old].Text = ft.Text.Replace(e.Old, e.New);
+                    ft.Text = ft.Text.Replace(e.Old, e.New);
                 }
             }
         }
@@ -96,7 +89,7 @@ namespace BraneRen
         private void client_UserLeft(object sender, UserLeftEventArgs e)
         {
 
-            string t = Environment.NewLine + "ALERT : USER LEFT " + e.User.ToString() + " " + e.Channel.ToString();
+            string t = Environment.NewLine + "ALERT : USER LEFT " + e.User + " " + e.Channel;
             int start = infoTextArea.Text.Length;
             infoTextArea.AppendText(t + "\n");
             // The highlight starts at the length from before the append, so only the new text
@@ -271,7 +264,7 @@ namespace BraneRen
         /// </summary>
         private void client_UserJoined(object sender, UserJoinedEventArgs e)
         {
-            string t = Environment.NewLine + "ALERT : USER JOINED " + e.User.ToString() + " " + e.Channel.ToString();
+            string t = Environment.NewLine + "ALERT : USER JOINED " + e.User + " " + e.Channel;
 
             int start = infoTextArea.Text.Length;
             infoTextArea.AppendText(t + "\n");
@@ -457,13 +450,11 @@ namespace BraneRen
                     {
                         if (users1.Text.StartsWith("@"))
                         {
-                            int index = users1.Index;
-                            userList1.Items[index].ForeColor = Color.LimeGreen;
+                            users1.ForeColor = Color.LimeGreen;
                         }
                         else if (users1.Text.StartsWith("+"))
                         {
-                            int index = users1.Index;
-                            userList1.Items[index].ForeColor = Color.WhiteSmoke;
+                            users1.ForeColor = Color.WhiteSmoke;
                         }
                     }
                 }
@@ -535,13 +526,11 @@ namespace BraneRen
                     {
                         if (users1.Text.StartsWith("@"))
                         {
-                            int index = users1.Index;
-                            userList2.Items[index].ForeColor = Color.LimeGreen;
+                            users1.ForeColor = Color.LimeGreen;
                         }
                         else if (users1.Text.StartsWith("+"))
                         {
-                            int index = users1.Index;
-                            userList2.Items[index].ForeColor = Color.WhiteSmoke;
+                            users1.ForeColor = Color.WhiteSmoke;
                         }
                     }
                 }
@@ -615,13 +604,11 @@ namespace BraneRen
                     {
                         if (users1.Text.StartsWith("@"))
                         {
-                            int index = users1.Index;
-                            userList3.Items[index].ForeColor = Color.LimeGreen;
+                            users1.ForeColor = Color.LimeGreen;
                         }
                         else if (users1.Text.StartsWith("+"))
                         {
-                            int index = users1.Index;
-                            userList3.Items[index].ForeColor = Color.WhiteSmoke;
+                            users1.ForeColor = Color.WhiteSmoke;
                         }
                     }
                 }
@@ -695,13 +682,11 @@ namespace BraneRen
                     {
                         if (users1.Text.StartsWith("@"))
                         {
-                            int index = users1.Index;
-                            userList4.Items[index].ForeColor = Color.LimeGreen;
+                            users1.ForeColor = Color.LimeGreen;
                         }
                         else if (users1.Text.StartsWith("+"))
                         {
-                            int index = users1.Index;
-                            userList4.Items[index].ForeColor = Color.WhiteSmoke;
+                            users1.ForeColor = Color.WhiteSmoke;
                         }
                     }
                 }
@@ -777,13 +762,11 @@ namespace BraneRen
                     {
                         if (users1.Text.StartsWith("@"))
                         {
-                            int index = users1.Index;
-                            userList5.Items[index].ForeColor = Color.LimeGreen;
+                            users1.ForeColor = Color.LimeGreen;
                         }
                         else if (users1.Text.StartsWith("+"))
                         {
-                            int index = users1.Index;
-                            userList5.Items[index].ForeColor = Color.WhiteSmoke;
+                            users1.ForeColor = Color.WhiteSmoke;
                         }
                     }
                 }
@@ -857,13 +840,11 @@ namespace BraneRen
                     {
                         if (users1.Text.StartsWith("@"))
                         {
-                            int index = users1.Index;
-                            userList6.Items[index].ForeColor = Color.LimeGreen;
+                            users1.ForeColor = Color.LimeGreen;
                         }
                         else if (users1.Text.StartsWith("+"))
                         {
-                            int index = users1.Index;
-                            userList6.Items[index].ForeColor = Color.WhiteSmoke;
+                            users1.ForeColor = Color.WhiteSmoke;
                         }
                     }
                 }
@@ -937,13 +918,11 @@ namespace BraneRen
                     {
                         if (users1.Text.StartsWith("@"))
                         {
-                            int index = users1.Index;
-                            userList7.Items[index].ForeColor = Color.LimeGreen;
+                            users1.ForeColor = Color.LimeGreen;
                         }
                         else if (users1.Text.StartsWith("+"))
                         {
-                            int index = users1.Index;
-                            userList7.Items[index].ForeColor = Color.WhiteSmoke;
+                            users1.ForeColor = Color.WhiteSmoke;
                         }
                     }
                 }

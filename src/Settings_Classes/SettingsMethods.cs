@@ -20,8 +20,7 @@ namespace BraneRen.Settings_Classes
     {
         public string GetAppPath()
         {
-            string result = Application.StartupPath;
-            return result;
+            return Application.StartupPath;
         }
         public string[] GetTextStream(string path)
         {
@@ -335,7 +334,7 @@ namespace BraneRen.Settings_Classes
 
                 using (var response = (HttpWebResponse)request.GetResponse())
                 {
-                    return response.ResponseUri.ToString().Contains("youtube.com") ? true : false;
+                    return response.ResponseUri.ToString().Contains("youtube.com");
                 }
             }
             catch
